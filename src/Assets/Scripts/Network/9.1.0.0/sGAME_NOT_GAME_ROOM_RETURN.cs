@@ -1,0 +1,6 @@
+namespace NetMessage
+{
+    public class sGAME_NOT_GAME_ROOM_RETURN
+    {
+    }
+}

@@ -1,0 +1,32 @@
+namespace NetMessage
+{
+    using Interface;
+    using System;
+
+    public class sGAME_REQ_GAME_RECORD : AsyncSocketClass
+    {
+        public sGAME_REQ_GAME_RECORD(AsyncSocketErrorEventHandler handler)
+        {
+            base.OnError += handler;
+        }
+
+        public void MakeByteStream(CClient client)
+        {
+            byte[] stream = new byte[10240];
+            int length = 0;
+            Array.Clear(stream, 0, 10240);
+            try
+            {
+                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, length, (uint) PROTOCOL.GAME_REQ_GAME_RECORD, stream))
+                {
+                    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+                }
+            }
+            catch (Exception exception)
+            {
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_GAME_RECORD, exception.ToString(), exception);
+                this.ErrorOccured(e);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+
+
+using AnimationOrTween;
+
+public interface IUseCamera
+{
+	void SetCamera();
+
+	void SetCamera( Camera c );
+
+	Camera RenderCamera { get; set; }
+}

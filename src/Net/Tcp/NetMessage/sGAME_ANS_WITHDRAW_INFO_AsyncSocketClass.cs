@@ -1,0 +1,33 @@
+using System;
+
+using Interface;
+
+namespace NetMessage
+{
+	// sGAME_ANS_WITHDRAW_INFO
+	public class sGAME_ANS_WITHDRAW_INFO : AsyncSocketClass
+	{
+		public Byte ack;
+		public UInt16 err;
+
+		public sGAME_ANS_WITHDRAW_INFO(AsyncSocketErrorEventHandler handler)
+		{
+			OnError += handler;
+		}
+		
+		public void ParseByteStream(ref Byte[] stream)
+		{
+			Int32 start = 0;
+			try
+			{
+				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
+			}
+			catch (Exception ex)
+			{
+				AsyncSocketErrorEventArgs ese = new AsyncSocketErrorEventArgs(22334, ex.ToString(), ex);
+				ErrorOccured(ese);
+			}
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+
+using Interface;
+
+namespace NetMessage
+{
+	// sGAME_REQ_WITHDRAW_INFO
+	public class sGAME_REQ_WITHDRAW_INFO : AsyncSocketClass
+	{
+		public Byte withDrawInfo;
+		
+		public sGAME_REQ_WITHDRAW_INFO(AsyncSocketErrorEventHandler handler)
+		{
+			OnError += handler;
+		}
+		
+		public void MakeByteStream(CClient client)
+		{
+			Byte[] stream = new Byte[10240];
+			Int32 start = 0;
+			Array.Clear(stream, 0, 10240);
+			
+			try
+			{ 
+				CONVERT_DATA.ByteToStream(ref stream, ref start, withDrawInfo);
+				if (!client.Send((int)USER_PROTOCOL_MAIN_TYPE.CS_GAME_MESSAGE, start, 21318, stream))
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				
+			}
+			catch (Exception ex)
+			{
+				AsyncSocketErrorEventArgs ese = new AsyncSocketErrorEventArgs(21318, ex.ToString(), ex);
+				ErrorOccured(ese);
+			}
+		}
+	}
+}

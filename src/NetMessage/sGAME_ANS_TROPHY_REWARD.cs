@@ -1,0 +1,35 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_ANS_TROPHY_REWARD : AsyncSocketClass
+	{
+		public byte ack;
+		public ushort err;
+		public TROPHY_INFO trophyInfo;
+
+		public sGAME_ANS_TROPHY_REWARD(AsyncSocketErrorEventHandler handler)
+		{
+			trophyInfo = new TROPHY_INFO();
+			this.OnError += handler;
+		}
+
+		public void ParseByteStream(ref byte[] stream)
+		{
+			int pos = 0;
+
+			try
+			{
+				CONVERT_DATA.StreamToByte(ref stream, ref pos, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref pos, ref err);
+				trophyInfo.ParseByteStream(ref stream, ref pos);
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_TROPHY_REWARD, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_COUPON_REGIST : AsyncSocketClass
+	{
+		public int index;
+		public int registCnt;
+
+		public sGAME_REQ_COUPON_REGIST(AsyncSocketErrorEventHandler handler)
+		{
+			this.OnError += handler;
+		}
+
+		public void MakeByteStream(CClient client)
+		{
+			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			int pos = 0;
+			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+
+			try
+			{
+				CONVERT_DATA.IntToStream(ref stream, ref pos, index);
+				CONVERT_DATA.IntToStream(ref stream, ref pos, registCnt);
+				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_COUPON_REGIST, stream))
+				{
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_COUPON_REGIST, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT : AsyncSocketClass
+	{
+		public sGAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT(AsyncSocketErrorEventHandler handler)
+		{
+			this.OnError += handler;
+		}
+
+		public void MakeByteStream(CClient client)
+		{
+			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			int pos = 0;
+			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+
+			try
+			{
+				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, stream))
+				{
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

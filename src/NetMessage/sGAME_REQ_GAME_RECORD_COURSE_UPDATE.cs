@@ -1,0 +1,37 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_GAME_RECORD_COURSE_UPDATE : AsyncSocketClass
+	{
+		public COURSE_RECORD gameRecordCourse;
+
+		public sGAME_REQ_GAME_RECORD_COURSE_UPDATE(AsyncSocketErrorEventHandler handler)
+		{
+			this.gameRecordCourse = new COURSE_RECORD();
+			this.OnError += handler;
+		}
+
+		public void MakeByteStream(CClient client)
+		{
+			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			int pos = 0;
+			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+
+			try
+			{
+				gameRecordCourse.MakeByteStream(ref stream, ref pos);
+				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_GAME_RECORD_COURSE_UPDATE, stream))
+				{
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_GAME_RECORD_COURSE_UPDATE, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_GAME_RECORD_UPDATE : AsyncSocketClass
+	{
+		public GAME_RECORD gameRecord;
+
+		public sGAME_REQ_GAME_RECORD_UPDATE(AsyncSocketErrorEventHandler handler)
+		{
+			this.gameRecord = new GAME_RECORD();
+			this.OnError += handler;
+		}
+
+		public void MakeByteStream(CClient client)
+		{
+			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			int pos = 0;
+			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+
+			try
+			{
+				gameRecord.MakeByteStream(ref stream, ref pos);
+				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_GAME_RECORD_UPDATE, stream))
+				{
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_GAME_RECORD_UPDATE, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

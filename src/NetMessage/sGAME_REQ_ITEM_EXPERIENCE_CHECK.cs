@@ -1,0 +1,38 @@
+using System;
+using Interface;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_ITEM_EXPERIENCE_CHECK : AsyncSocketClass
+	{
+		public int tournamentId;
+		public int experienceType;
+
+		public sGAME_REQ_ITEM_EXPERIENCE_CHECK(AsyncSocketErrorEventHandler handler)
+		{
+			this.OnError += handler;
+		}
+
+		public void MakeByteStream(CClient client)
+		{
+			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			int pos = 0;
+			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+
+			try
+			{
+				CONVERT_DATA.IntToStream(ref stream, ref pos, tournamentId);
+				CONVERT_DATA.IntToStream(ref stream, ref pos, experienceType);
+				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_ITEM_EXPERIENCE_CHECK, stream))
+				{
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+			}
+			catch (Exception e)
+			{
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_ITEM_EXPERIENCE_CHECK, e.ToString(), e);
+				ErrorOccured(args);
+			}
+		}
+	}
+}

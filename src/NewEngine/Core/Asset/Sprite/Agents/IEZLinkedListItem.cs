@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public interface IEZLinkedListItem<T>
+{
+	T prev { get; set; }
+
+	T next { get; set; }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public interface ISelectTargetCallback
+{
+	void TARGETING_SUCCESS( int target );
+
+	void TARGETING_FAILED( int error );
+}

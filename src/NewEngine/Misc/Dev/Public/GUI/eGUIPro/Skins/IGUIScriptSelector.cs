@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IGUIScriptSelector
+{
+	MonoBehaviour DrawScriptSelection( MonoBehaviour script, ref string method );
+}

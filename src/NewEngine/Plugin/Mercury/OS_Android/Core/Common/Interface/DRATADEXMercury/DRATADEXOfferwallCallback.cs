@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface DRATADEXOfferwallCallback
+{
+	void onOfferwallCallback(int result);
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface DRATADEXOfferwallRewardCallback 
+{
+	void onOfferwallRewardCallback(int error, string errorMessage, int result, string eventID, string assetCode, int assetAmount);
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IMercuryCallback
+{
+	void onMercuryResult(int result);
+}

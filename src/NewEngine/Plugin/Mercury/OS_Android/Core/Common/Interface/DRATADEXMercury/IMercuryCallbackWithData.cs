@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public interface IMercuryCallbackWithData
+{
+	void onMercuryResultWithData(int result, string jsonData);
+}

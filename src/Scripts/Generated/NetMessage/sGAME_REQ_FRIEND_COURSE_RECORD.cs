@@ -1,0 +1,34 @@
+using System;
+using Network;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_FRIEND_COURSE_RECORD : Interface.AsyncSocketClass	
+	{
+		public long uId;
+		public sGAME_REQ_FRIEND_COURSE_RECORD(Interface.AsyncSocketErrorEventHandler handler)
+		{
+			OnError += handler;
+		}
+		public void MakeByteStream(Interface.CClient client)
+		{
+			byte[] body = new byte[(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/];
+			int i = 0;
+
+			Array.Clear(body,0,(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/);
+			try {
+
+				//대상자의 유니크 ID
+				CONVERT_DATA.LongToStream( ref body, ref i, uId );//8 Byte
+
+				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_FRIEND_COURSE_RECORD, body ) ) {
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+				
+			} catch (Exception e) {
+				Interface.AsyncSocketErrorEventArgs args = new Interface.AsyncSocketErrorEventArgs( (UInt16)eSERVER_GAME_REQ.GAME_REQ_FRIEND_COURSE_RECORD, e.ToString(), e );
+				ErrorOccured( args );
+			}
+		}
+	}
+}

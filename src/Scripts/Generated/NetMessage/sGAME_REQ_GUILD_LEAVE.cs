@@ -1,0 +1,34 @@
+using System;
+using Network;
+
+namespace NetMessage
+{
+	public class sGAME_REQ_GUILD_LEAVE : Interface.AsyncSocketClass	
+	{
+		public int guildUniqueId;
+		public sGAME_REQ_GUILD_LEAVE(Interface.AsyncSocketErrorEventHandler handler)
+		{
+			OnError += handler;
+		}
+		public void MakeByteStream(Interface.CClient client)
+		{
+			byte[] body = new byte[(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/];
+			int i = 0;
+
+			Array.Clear(body,0,(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/);
+			try {
+
+				//기업 유일 ID
+				CONVERT_DATA.IntToStream( ref body, ref i, guildUniqueId);//4 Byte
+
+				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LEAVE, body ) ) {
+					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
+				}
+				
+			} catch (Exception e) {
+				Interface.AsyncSocketErrorEventArgs args = new Interface.AsyncSocketErrorEventArgs( (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LEAVE, e.ToString(), e );
+				ErrorOccured( args );
+			}
+		}
+	}
+}

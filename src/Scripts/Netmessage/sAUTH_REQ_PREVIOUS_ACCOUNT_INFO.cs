@@ -1,0 +1,39 @@
+using System;
+using System.Xml.Serialization;
+using System.Net.Sockets;
+using Interface;
+using NetMessage;
+
+namespace NetMessage
+{
+	public class	sAUTH_REQ_PREVIOUS_ACCOUNT_INFO:AsyncSocketClass 
+	{ 
+		public long	condidateUid;
+
+		public sAUTH_REQ_PREVIOUS_ACCOUNT_INFO(AsyncSocketErrorEventHandler handler) 
+		{
+			OnError					+= handler;
+		} 
+		
+		public void	MakeByteStream(CClient client) 
+		{
+			byte[] stream = new byte[10240];
+			int _offset = (int)0;
+			System.Array.Clear(stream, 0, (int)10240);
+
+		try 
+			{
+
+			CONVERT_DATA.LongToStream(ref stream, ref _offset, condidateUid);
+
+			if (!client.Send(CConstant.FLAG_INIT, _offset, PROTOCOL.sAUTH_REQ_PREVIOUS_ACCOUNT_INFO, stream)) 
+				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);			
+			} 
+		catch (Exception E)
+			{
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_REQ_PREVIOUS_ACCOUNT_INFO, E.ToString(), E);
+			ErrorOccured(tmpArg);
+			} 
+		} 
+	} 
+} 
