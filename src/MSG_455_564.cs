@@ -24,13 +24,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.ByteToStream(ref stream, ref nStreamPos, this.conpensationType );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_SINGLE_BONUS_CONPENSATION, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_SINGLE_BONUS_CONPENSATION, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_SINGLE_BONUS_CONPENSATION, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_SINGLE_BONUS_CONPENSATION, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -68,7 +68,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_SINGLE_BONUS_CONPENSATION, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_SINGLE_BONUS_CONPENSATION, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -97,13 +97,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.ByteToStream(ref stream, ref nStreamPos, this.conpensationType );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_MULTI_BONUS_CONPENSATION, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_MULTI_BONUS_CONPENSATION, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_MULTI_BONUS_CONPENSATION, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_MULTI_BONUS_CONPENSATION, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -141,7 +141,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_MULTI_BONUS_CONPENSATION, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_MULTI_BONUS_CONPENSATION, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -172,13 +172,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.MultiSByteToStream(ref stream, ref nStreamPos, singleGameKey, 64 );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_CONTINUE_SINGLE_GAME, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_SINGLE_GAME, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_CONTINUE_SINGLE_GAME, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_SINGLE_GAME, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -211,7 +211,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_CONTINUE_SINGLE_GAME, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CONTINUE_SINGLE_GAME, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -236,13 +236,13 @@ namespace NetMessage
 
 			try
 			{
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_CONTINUE_MULTI_GAME, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_MULTI_GAME, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_CONTINUE_MULTI_GAME, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_MULTI_GAME, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -275,7 +275,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_CONTINUE_MULTI_GAME, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CONTINUE_MULTI_GAME, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -300,13 +300,13 @@ namespace NetMessage
 
 			try
 			{
-                if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_CONTINUE_SINGLE_RESULT, stream)) {
+                if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_SINGLE_RESULT, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_CONTINUE_SINGLE_RESULT, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_SINGLE_RESULT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -362,7 +362,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_CONTINUE_SINGLE_RESULT, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CONTINUE_SINGLE_RESULT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -387,13 +387,13 @@ namespace NetMessage
 
 			try
 			{
-                if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_CONTINUE_MULTI_RESULT, stream)) {
+                if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_MULTI_RESULT, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_CONTINUE_MULTI_RESULT, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CONTINUE_MULTI_RESULT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -430,7 +430,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_CONTINUE_MULTI_RESULT, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CONTINUE_MULTI_RESULT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -455,13 +455,13 @@ namespace NetMessage
 
 			try
 			{
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_MULTI_GAME_FINISH, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_MULTI_GAME_FINISH, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_MULTI_GAME_FINISH, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_MULTI_GAME_FINISH, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -503,7 +503,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_MULTI_GAME_FINISH, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_MULTI_GAME_FINISH, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -528,13 +528,13 @@ namespace NetMessage
 
 			try
 			{
-                if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_ACHIEVE_PROGRESS_INFO, stream)) {
+                if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_PROGRESS_INFO, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_ACHIEVE_PROGRESS_INFO, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_PROGRESS_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -570,7 +570,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_ACHIEVE_PROGRESS_INFO, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_ACHIEVE_PROGRESS_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -601,13 +601,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.MultiByteToStream(ref stream, ref nStreamPos, achieveProgressList, 600 );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_ACHIEVE_PROGRESS_SAVE, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_PROGRESS_SAVE, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_ACHIEVE_PROGRESS_SAVE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_PROGRESS_SAVE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -640,7 +640,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_ACHIEVE_PROGRESS_SAVE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_ACHIEVE_PROGRESS_SAVE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -669,13 +669,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.IntToStream(ref stream, ref nStreamPos, this.achieveIndex );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_ACHIEVE_COMPLETE, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_COMPLETE, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_ACHIEVE_COMPLETE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_ACHIEVE_COMPLETE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -708,7 +708,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_ACHIEVE_COMPLETE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_ACHIEVE_COMPLETE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -733,13 +733,13 @@ namespace NetMessage
 
 			try
 			{
-                if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_FREEROUNDING_PROGRESS_INFO, stream)) {
+                if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_FREEROUNDING_PROGRESS_INFO, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FREEROUNDING_PROGRESS_INFO, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FREEROUNDING_PROGRESS_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -775,7 +775,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_FREEROUNDING_PROGRESS_INFO, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FREEROUNDING_PROGRESS_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -808,13 +808,13 @@ namespace NetMessage
 				CONVERT_DATA.ByteToStream(ref stream, ref nStreamPos, this.teeIndex );
 				CONVERT_DATA.MultiByteToStream(ref stream, ref nStreamPos, holeProgressList, 18 );
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_FREEROUNDING_PROGRESS_SAVE, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_FREEROUNDING_PROGRESS_SAVE, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FREEROUNDING_PROGRESS_SAVE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FREEROUNDING_PROGRESS_SAVE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -847,7 +847,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_FREEROUNDING_PROGRESS_SAVE, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FREEROUNDING_PROGRESS_SAVE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -884,7 +884,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_BUY, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return nStreamPos;
@@ -902,13 +902,13 @@ namespace NetMessage
 			{
 				nStreamPos = MakeByteStream(ref stream);
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_FASHION_BUY, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_FASHION_BUY, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_BUY, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -949,7 +949,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_FASHION_BUY, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FASHION_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -977,7 +977,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_SELL, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return nStreamPos;
@@ -995,13 +995,13 @@ namespace NetMessage
 			{
 				nStreamPos = MakeByteStream(ref stream);
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_FASHION_SELL, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_FASHION_SELL, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_SELL, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -1035,7 +1035,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_FASHION_SELL, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FASHION_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -1063,7 +1063,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_USE_START, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_USE_START, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return nStreamPos;
@@ -1081,13 +1081,13 @@ namespace NetMessage
 			{
 				nStreamPos = MakeByteStream(ref stream);
 
-				if (!client.Send(20000, nStreamPos, NetProtocol.GAME_REQ_FASHION_USE_START, stream)) {
+				if (!client.Send(20000, nStreamPos, (int)eSERVER_GAME_REQ.GAME_REQ_FASHION_USE_START, stream)) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_REQ_FASHION_USE_START, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FASHION_USE_START, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;
@@ -1118,7 +1118,7 @@ namespace NetMessage
 			}
 			catch(Exception e) {
 				AsyncSocketErrorEventArgs args;
-				args = new AsyncSocketErrorEventArgs(NetProtocol.GAME_ANS_FASHION_USE_START, e.ToString(), e);
+				args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FASHION_USE_START, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return;

@@ -491,7 +491,7 @@ namespace NetMessage {
             }
             catch (Exception ex)
             {
-                Interface.AsyncSocketErrorEventArgs aEA = new Interface.AsyncSocketErrorEventArgs(7003, ex.ToString(), ex);
+                Interface.AsyncSocketErrorEventArgs aEA = new Interface.AsyncSocketErrorEventArgs(7002, ex.ToString(), ex);
                 ErrorOccured(aEA);
             }
         }//End of ParseByteStream

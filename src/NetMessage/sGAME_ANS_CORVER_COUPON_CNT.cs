@@ -26,7 +26,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_CORVER_COUPON_CNT, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_COUPON_CNT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

@@ -27,7 +27,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_COUPON_EVENT_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_COUPON_EVENT_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

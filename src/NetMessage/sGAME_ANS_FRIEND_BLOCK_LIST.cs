@@ -33,7 +33,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_FRIEND_BLOCK_LIST, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_BLOCK_LIST, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

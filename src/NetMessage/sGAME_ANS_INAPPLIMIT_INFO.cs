@@ -28,7 +28,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_INAPPLIMIT_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_INAPPLIMIT_INFO, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

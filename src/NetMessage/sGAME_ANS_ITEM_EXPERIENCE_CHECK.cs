@@ -30,7 +30,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_ITEM_EXPERIENCE_CHECK, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_ITEM_EXPERIENCE_CHECK, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

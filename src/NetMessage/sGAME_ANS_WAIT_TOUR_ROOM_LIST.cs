@@ -34,7 +34,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_ANS_WAIT_TOUR_ROOM_LIST, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_WAIT_TOUR_ROOM_LIST, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

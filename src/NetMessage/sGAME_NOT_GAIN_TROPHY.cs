@@ -24,7 +24,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_NOT_GAIN_TROPHY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAIN_TROPHY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

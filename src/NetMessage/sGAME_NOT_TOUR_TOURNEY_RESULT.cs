@@ -43,7 +43,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_NOT_TOUR_TOURNEY_RESULT, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_TOUR_TOURNEY_RESULT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

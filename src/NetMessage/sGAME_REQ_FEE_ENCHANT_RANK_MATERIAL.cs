@@ -25,14 +25,14 @@ namespace NetMessage
 				CONVERT_DATA.ByteToStream(ref stream, ref pos, itemType);
 				CONVERT_DATA.SByteToStream(ref stream, ref pos, invenIdx);
 				CONVERT_DATA.ByteToStream(ref stream, ref pos, tryRank);
-				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_FEE_ENCHANT_RANK_MATERIAL, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_FEE_ENCHANT_RANK_MATERIAL, stream))
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_FEE_ENCHANT_RANK_MATERIAL, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FEE_ENCHANT_RANK_MATERIAL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

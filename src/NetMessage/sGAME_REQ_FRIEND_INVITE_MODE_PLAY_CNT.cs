@@ -18,14 +18,14 @@ namespace NetMessage
 
 			try
 			{
-				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, stream))
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_INVITE_MODE_PLAY_CNT, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

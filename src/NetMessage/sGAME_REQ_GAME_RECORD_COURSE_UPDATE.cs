@@ -22,14 +22,14 @@ namespace NetMessage
 			try
 			{
 				gameRecordCourse.MakeByteStream(ref stream, ref pos);
-				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_GAME_RECORD_COURSE_UPDATE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_RECORD_COURSE_UPDATE, stream))
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_GAME_RECORD_COURSE_UPDATE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_RECORD_COURSE_UPDATE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

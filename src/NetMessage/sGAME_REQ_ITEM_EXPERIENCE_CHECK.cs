@@ -23,14 +23,14 @@ namespace NetMessage
 			{
 				CONVERT_DATA.IntToStream(ref stream, ref pos, tournamentId);
 				CONVERT_DATA.IntToStream(ref stream, ref pos, experienceType);
-				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_ITEM_EXPERIENCE_CHECK, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_ITEM_EXPERIENCE_CHECK, stream))
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_ITEM_EXPERIENCE_CHECK, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_ITEM_EXPERIENCE_CHECK, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

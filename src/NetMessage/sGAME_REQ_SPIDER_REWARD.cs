@@ -37,14 +37,14 @@ namespace NetMessage
 				{
 					CONVERT_DATA.MultiByteToStream(ref stream, ref pos, rewardId[i], Global.ITEM_CONSTANT_ARRAY_11);
 				}
-				if (!client.Send((int)NetSvrCommand.SVR_COMMON, pos, (int)NetCmd.GAME_REQ_SPIDER_REWARD, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_SPIDER_REWARD, stream))
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)NetCmd.GAME_REQ_SPIDER_REWARD, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_SPIDER_REWARD, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

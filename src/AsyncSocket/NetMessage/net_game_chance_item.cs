@@ -20,7 +20,7 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.seriesId);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -92,7 +92,7 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.chanceBoxId);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP_INFO, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP_INFO, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -163,7 +163,7 @@ namespace NetMessage
 			{
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.chanceBoxId);
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.multiple);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP_GET, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHANCESHOP_GET, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}

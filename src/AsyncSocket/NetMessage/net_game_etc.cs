@@ -20,7 +20,7 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.shopId);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_BUY, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_BUY, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -78,7 +78,7 @@ namespace NetMessage
 			{
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.inventoryIndex);
 				CONVERT_DATA.UShortToStream (ref stream, ref pos, this.sellCount);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_SELL, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_SELL, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -135,7 +135,7 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.inventoryIndex);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_EXPEND, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_ETC_EXPEND, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}

@@ -24,7 +24,7 @@ namespace NetMessage
 			{
 				masterSkill.MakeByteStream (ref stream, ref pos);
 				CONVERT_DATA.ByteToStream (ref stream, ref pos, this.moneyType);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_SKILL_BUY, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_SKILL_BUY, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -61,7 +61,7 @@ namespace NetMessage
 			}
 			catch (Exception exception)
 			{
-				AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs(22276, exception.ToString (), exception);
+				AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs(22050, exception.ToString (), exception);
 				this.ErrorOccured (e);
 			}
 		}
@@ -83,7 +83,7 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.UShortToStream (ref stream, ref pos, this.questId);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_QUEST_COMPLETE, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_QUEST_COMPLETE, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
@@ -189,7 +189,7 @@ namespace NetMessage
 			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
 			try
 			{
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_DRINK_INFO, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_DRINK_INFO, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}

@@ -34,7 +34,7 @@ namespace NetMessage
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.successUpItemIndex1);
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.successUpItemIndex2);
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.successUpItemIndex3);
-				if (client.Send ((ushort)eMESSAGE_TYPE.MESSAGE_REAL, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_FEE_ENCHANT_RANK, stream) == false)
+				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_FEE_ENCHANT_RANK, stream) == false)
 				{
 					throw new Exception (CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}

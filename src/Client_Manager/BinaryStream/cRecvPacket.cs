@@ -39,7 +39,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FASHION_ENCHANT_RANK, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FASHION_ENCHANT_RANK, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -65,13 +65,13 @@ namespace NetMessage
             {
                 this.chatInfo.MakeByteStream(ref bytes, ref start);
 
-                if (!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_CHAT, bytes))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_CHAT, bytes))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_CHAT, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CHAT, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -97,7 +97,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_CHAT, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CHAT, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -119,13 +119,13 @@ namespace NetMessage
 			try
 			{
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_KEEPALIVE, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_KEEPALIVE, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_KEEPALIVE, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_KEEPALIVE, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -158,13 +158,13 @@ namespace NetMessage
 
 			try
 			{
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_FRIENDS_INFO, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIENDS_INFO, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_FRIENDS_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIENDS_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -199,7 +199,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FRIEND_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -230,13 +230,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.CharToStream(ref bytes, ref start, this.loginId, CConstant.MAX_LOGIN_ID_LENGTH);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_FRIEND_ADD, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_ADD, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_FRIEND_ADD, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_ADD, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -270,7 +270,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FRIEND_ADD, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_ADD, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -300,13 +300,13 @@ namespace NetMessage
 				CONVERT_DATA.IntToStream(ref bytes, ref start, this.friendType);
 				CONVERT_DATA.LongToStream(ref bytes, ref start, this.uId);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_FRIEND_DEL, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_DEL, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_FRIEND_DEL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_DEL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -340,7 +340,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FRIEND_DEL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_DEL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -368,7 +368,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_NOT_FRIEND_REQUEST, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_FRIEND_REQUEST, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -394,13 +394,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.LongToStream(ref bytes, ref start, this.uId);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_FRIEND_ACHIEVE_COMPLETE_INFO, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_ACHIEVE_COMPLETE_INFO, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_FRIEND_ACHIEVE_COMPLETE_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_ACHIEVE_COMPLETE_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -435,7 +435,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FRIEND_ACHIEVE_COMPLETE_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_ACHIEVE_COMPLETE_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -464,13 +464,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.ByteToStream(ref bytes, ref start, this.reload);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_OPEN_MAILBOX, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_OPEN_MAILBOX, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_OPEN_MAILBOX, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_OPEN_MAILBOX, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -513,7 +513,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_OPEN_MAILBOX, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_OPEN_MAILBOX, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -541,13 +541,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.DoubleToStream(ref bytes, ref start, this.mailUniqueId);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_READ_MAIL, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_READ_MAIL, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_READ_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_READ_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -581,7 +581,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_READ_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_READ_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -609,13 +609,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.DoubleToStream(ref bytes, ref start, this.mailUniqueId);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_DELETE_MAIL, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_DELETE_MAIL, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_DELETE_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_DELETE_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -647,7 +647,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_DELETE_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_DELETE_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -681,13 +681,13 @@ namespace NetMessage
 				CONVERT_DATA.IntToStream(ref bytes, ref start, this.attachCount);
 				CONVERT_DATA.UShortToStream(ref bytes, ref start, this.itemId);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_RECV_MAILITEM, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_RECV_MAILITEM, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_RECV_MAILITEM, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_RECV_MAILITEM, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -723,7 +723,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_RECV_MAILITEM, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_RECV_MAILITEM, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -763,12 +763,12 @@ namespace NetMessage
 				CONVERT_DATA.IntToStream(ref bytes, ref start, this.attachCount);
 				CONVERT_DATA.SByteToStream(ref bytes, ref start, this.inventoryIndex);
 
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_SEND_MAIL, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_SEND_MAIL, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_SEND_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_SEND_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -798,7 +798,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_SEND_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_SEND_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -829,7 +829,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_NOT_RECV_MAIL, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_RECV_MAIL, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -851,13 +851,13 @@ namespace NetMessage
 
 			try
 			{
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_FRIEND_AI_INFO, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_AI_INFO, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_FRIEND_AI_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_AI_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -898,7 +898,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_FRIEND_AI_INFO, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_AI_INFO, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -926,13 +926,13 @@ namespace NetMessage
 			{
 				CONVERT_DATA.ByteToStream(ref bytes, ref start, this.languageCode);
  
-				if(!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_SELECT_LANGUAGE, bytes))
+				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_SELECT_LANGUAGE, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
  
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_SELECT_LANGUAGE, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_SELECT_LANGUAGE, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -961,7 +961,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_SELECT_LANGUAGE, e.ToString(), e);
+				AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_SELECT_LANGUAGE, e.ToString(), e);
 				ErrorOccured(ear);
 			}
 		}
@@ -989,13 +989,13 @@ namespace NetMessage
             {
                 CONVERT_DATA.ByteToStream(ref bytes, ref start, this.market);
 
-                if (!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_INAPP_DB_INFO, bytes))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_INAPP_DB_INFO, bytes))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_INAPP_DB_INFO, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_INAPP_DB_INFO, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -1031,7 +1031,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_INAPP_DB_INFO, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_INAPP_DB_INFO, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -1053,13 +1053,13 @@ namespace NetMessage
 
             try
             {
-                if (!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_LIMITEDEDITION_DB_INFO, bytes))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_LIMITEDEDITION_DB_INFO, bytes))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_LIMITEDEDITION_DB_INFO, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_LIMITEDEDITION_DB_INFO, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -1095,7 +1095,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_ANS_LIMITEDEDITION_DB_INFO, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_LIMITEDEDITION_DB_INFO, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }
@@ -1117,13 +1117,13 @@ namespace NetMessage
 
             try
             {
-                if (!client.Send(CConstant.PROTOCOL_PID, start, (int)EnumNetMessageID.EnGAME_REQ_EVENT_BUFF_INFO, bytes))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BUFF_INFO, bytes))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 
             }
             catch (Exception e)
             {
-                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)EnumNetMessageID.EnGAME_REQ_EVENT_BUFF_INFO, e.ToString(), e);
+                AsyncSocketErrorEventArgs ear = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BUFF_INFO, e.ToString(), e);
                 ErrorOccured(ear);
             }
         }

@@ -45,7 +45,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_ANS_CHANNEL, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_ANS.AUTH_ANS_CHANNEL, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

@@ -29,7 +29,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_ANS_CONNECT_AUTH, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_ANS.AUTH_ANS_CONNECT_AUTH, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

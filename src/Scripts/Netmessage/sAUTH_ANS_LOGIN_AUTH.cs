@@ -41,7 +41,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_ANS_LOGIN_AUTH, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_ANS.AUTH_ANS_LOGIN_AUTH, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

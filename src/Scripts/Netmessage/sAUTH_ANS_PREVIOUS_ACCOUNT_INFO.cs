@@ -38,7 +38,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_ANS_PREVIOUS_ACCOUNT_INFO, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_ANS.AUTH_ANS_PREVIOUS_ACCOUNT_INFO, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

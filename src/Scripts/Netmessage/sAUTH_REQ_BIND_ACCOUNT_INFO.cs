@@ -34,12 +34,12 @@ namespace NetMessage
 			CONVERT_DATA.IntToStream(ref stream, ref _offset, gameIndex);
 			CONVERT_DATA.ByteToStream(ref stream, ref _offset, choiceValue);
 
-			if (!client.Send(CConstant.FLAG_INIT, _offset, PROTOCOL.sAUTH_REQ_BIND_ACCOUNT_INFO, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_AUTH, _offset, (int)eSERVER_AUTH_REQ.AUTH_REQ_BIND_ACCOUNT_INFO, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_REQ_BIND_ACCOUNT_INFO, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_REQ.AUTH_REQ_BIND_ACCOUNT_INFO, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

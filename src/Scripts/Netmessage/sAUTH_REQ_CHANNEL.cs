@@ -20,13 +20,13 @@ namespace NetMessage
 		try 
 			{
 
-			if (!client.Send(CConstant.FLAG_INIT, 0, PROTOCOL.sAUTH_REQ_CHANNEL, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_AUTH, 0, (int)eSERVER_AUTH_REQ.AUTH_REQ_CHANNEL, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_REQ_CHANNEL, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_REQ.AUTH_REQ_CHANNEL, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

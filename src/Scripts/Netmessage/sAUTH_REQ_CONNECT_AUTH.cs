@@ -29,13 +29,13 @@ namespace NetMessage
 			CONVERT_DATA.UIntToStream(ref stream, ref _offset, version);
 			CONVERT_DATA.UIntToStream(ref stream, ref _offset, packet_Version);
 
-			if (!client.Send(CConstant.FLAG_INIT, _offset, PROTOCOL.sAUTH_REQ_CONNECT_AUTH, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_AUTH, _offset, (int)eSERVER_AUTH_REQ.AUTH_REQ_CONNECT_AUTH, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sAUTH_REQ_LOGIN_AUTH, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_AUTH_REQ.AUTH_REQ_CONNECT_AUTH, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

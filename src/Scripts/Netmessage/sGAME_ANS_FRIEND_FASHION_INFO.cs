@@ -47,7 +47,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_ANS_FRIEND_FASHION_INFO, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_FASHION_INFO, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

@@ -27,7 +27,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_ANS_INAPP_BUY_CASH_OLLEH, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_INAPP_BUY_CASH_OLLEH, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

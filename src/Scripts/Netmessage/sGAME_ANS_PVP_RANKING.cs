@@ -53,7 +53,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_ANS_PVP_RANKING, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_PVP_RANKING, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

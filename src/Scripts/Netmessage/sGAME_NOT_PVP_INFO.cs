@@ -30,7 +30,7 @@ namespace NetMessage
 			}
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_NOT_PVP_INFO, E.ToString(),E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_PVP_INFO, E.ToString(),E);
 			ErrorOccured(tmpArg);
 
 			}

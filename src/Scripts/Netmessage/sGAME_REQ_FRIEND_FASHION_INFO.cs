@@ -26,13 +26,13 @@ namespace NetMessage
 
 			CONVERT_DATA.LongToStream(ref stream, ref _offset, friendUId);
 
-			if (!client.Send(CConstant.FLAG_UNITY, _offset, PROTOCOL.sGAME_REQ_FRIEND_FASHION_INFO, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, _offset, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_FASHION_INFO, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_REQ_FRIEND_FASHION_INFO, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_FASHION_INFO, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

@@ -48,13 +48,13 @@ namespace NetMessage
 			CONVERT_DATA.MultiByteToStream(ref stream, ref _offset, signData, signDataLength);
 			} 
 
-			if (!client.Send(CConstant.FLAG_UNITY, _offset, PROTOCOL.sGAME_REQ_INAPP_BUY_CASH_TSTORE, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, _offset, (int)eSERVER_GAME_REQ.GAME_REQ_INAPP_BUY_CASH_TSTORE, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_REQ_INAPP_BUY_CASH_TSTORE, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_INAPP_BUY_CASH_TSTORE, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

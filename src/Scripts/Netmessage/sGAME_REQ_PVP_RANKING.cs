@@ -22,13 +22,13 @@ namespace NetMessage
 		try 
 			{
 
-			if (!client.Send(CConstant.FLAG_UNITY, _offset, PROTOCOL.sGAME_REQ_PVP_RANKING, stream)) 
+			if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, _offset, (int)eSERVER_GAME_REQ.GAME_REQ_PVP_RANKING, stream)) 
 				throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			
 			} 
 		catch (Exception E)
 			{
-			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs(PROTOCOL.sGAME_REQ_PVP_RANKING, E.ToString(), E);
+			AsyncSocketErrorEventArgs tmpArg = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_PVP_RANKING, E.ToString(), E);
 			ErrorOccured(tmpArg);
 			} 
 		} 

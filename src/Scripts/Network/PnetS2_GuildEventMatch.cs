@@ -29,7 +29,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -48,14 +48,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_JOINED_INFO, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_JOINED_INFO, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_JOINED_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_JOINED_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -93,7 +93,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_JOINED_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_JOINED_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -115,14 +115,14 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, this.guildLeagueId);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_JOIN, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_JOIN, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_JOIN, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_JOIN, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -149,7 +149,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_JOIN, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_JOIN, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -173,14 +173,14 @@ namespace NetMessage
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, guildLeagueId);
                 CONVERT_DATA.IntToStream(ref stream, ref offset, reqSequence);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_RANK, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_RANK, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -224,7 +224,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -244,14 +244,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_MY_GUILD_RANK, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_GUILD_RANK, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_MY_GUILD_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_GUILD_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -284,7 +284,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_MY_GUILD_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_MY_GUILD_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -308,14 +308,14 @@ namespace NetMessage
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, guildLeagueId);
                 CONVERT_DATA.IntToStream(ref stream, ref offset, reqSequence);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_MEMBER_RANK, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MEMBER_RANK, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_MEMBER_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MEMBER_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -355,7 +355,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_MEMBER_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_MEMBER_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -374,14 +374,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_MY_RANK, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_RANK, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_MY_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -412,7 +412,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_MY_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_MY_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -431,14 +431,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_MEMBER, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MEMBER, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_MEMBER, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MEMBER, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -478,7 +478,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_MEMBER, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_MEMBER, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -497,14 +497,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_WAITINGROOM, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_WAITINGROOM, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_WAITINGROOM, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_WAITINGROOM, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -533,7 +533,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_WAITINGROOM, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_WAITINGROOM, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -552,14 +552,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_REWARD_INFO, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_REWARD_INFO, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_REWARD_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_REWARD_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -603,7 +603,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_REWARD_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_REWARD_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -622,14 +622,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_GUILD_MATCH_RECV_REWARD, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_RECV_REWARD, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_GUILD_MATCH_RECV_REWARD, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_RECV_REWARD, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -654,7 +654,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_GUILD_MATCH_RECV_REWARD, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MATCH_RECV_REWARD, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -674,14 +674,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_WORLD_CAREER_INFO, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_INFO, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_WORLD_CAREER_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -710,7 +710,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_WORLD_CAREER_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_WORLD_CAREER_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -731,14 +731,14 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, worldGrade);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_WORLD_CAREER_SELECT_GRADE, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_SELECT_GRADE, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_WORLD_CAREER_SELECT_GRADE, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_SELECT_GRADE, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -765,7 +765,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_WORLD_CAREER_SELECT_GRADE, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_WORLD_CAREER_SELECT_GRADE, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -786,14 +786,14 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, questId);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_WORLD_CAREER_COMPLETE_QUEST, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_COMPLETE_QUEST, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_WORLD_CAREER_COMPLETE_QUEST, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_COMPLETE_QUEST, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -820,7 +820,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_WORLD_CAREER_COMPLETE_QUEST, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_WORLD_CAREER_COMPLETE_QUEST, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -843,14 +843,14 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, Tournament_Index);
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_EVENTMATCH_RANK, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_RANK, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_EVENTMATCH_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -896,7 +896,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_EVENTMATCH_RANK, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_EVENTMATCH_RANK, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -916,14 +916,14 @@ namespace NetMessage
             Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
             try
             {
-                if (!client.Send(20000, offset, PID.PID_GAME_REQ_EVENTMATCH_INFO, stream))
+                if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_INFO, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_REQ_EVENTMATCH_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }
@@ -961,7 +961,7 @@ namespace NetMessage
             }
             catch (Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs(PID.PID_GAME_ANS_EVENTMATCH_INFO, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs err = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_EVENTMATCH_INFO, e.ToString(), e);
                 this.ErrorOccured(err);
             }
         }

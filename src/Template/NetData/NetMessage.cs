@@ -25,7 +25,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sAUTH_ANS_BIND_ACCOUNT_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_AUTH_ANS.AUTH_ANS_BIND_ACCOUNT_INFO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -47,12 +47,12 @@ namespace NetMessage
 			Array.Clear(stream, 0, 10240);	// clear!
 			try
 			{
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_CDN, (ushort)offset, (ushort)PACKET.sCDN_REQ_CDN_VER_INFO, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_CDN, (ushort)offset, (ushort)eSERVER_CDN_REQ.CDN_REQ_CDN_VER_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sCDN_REQ_CDN_VER_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_CDN_REQ.CDN_REQ_CDN_VER_INFO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -93,7 +93,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sCDN_ANS_CDN_VER_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_CDN_ANS.CDN_ANS_CDN_VER_INFO, except.ToString(), except);
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
 		}
@@ -131,12 +131,12 @@ namespace NetMessage
 				CONVERT_DATA.CharToStream(ref stream, ref offset, appVersion, 40);
 				CONVERT_DATA.IntToStream(ref stream, ref offset, width);
 				CONVERT_DATA.IntToStream(ref stream, ref offset, height);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_SAVE_USER_TERMINAL_INFO, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_SAVE_USER_TERMINAL_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_SAVE_USER_TERMINAL_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_SAVE_USER_TERMINAL_INFO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -165,7 +165,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_SAVE_USER_TERMINAL_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_SAVE_USER_TERMINAL_INFO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -190,12 +190,12 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.IntToStream(ref stream, ref offset, emotionId);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_SEND_EMOTICON, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_SEND_EMOTICON, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_SEND_EMOTICON, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_SEND_EMOTICON, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -226,7 +226,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_SEND_EMOTICON, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_SEND_EMOTICON, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -254,7 +254,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_SEND_EMOTICON, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_SEND_EMOTICON, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -277,12 +277,12 @@ namespace NetMessage
 			Array.Clear(stream, 0, 10240);	// clear!
 			try
 			{
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_FRIEND_AI_PLAY_TIME, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_AI_PLAY_TIME, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_FRIEND_AI_PLAY_TIME, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_AI_PLAY_TIME, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -316,7 +316,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_FRIEND_AI_PLAY_TIME, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_FRIEND_AI_PLAY_TIME, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -343,12 +343,12 @@ namespace NetMessage
 			{
 				CONVERT_DATA.UShortToStream(ref stream, ref offset, recvUniqueId);
 				CONVERT_DATA.IntToStream(ref stream, ref offset, emotionId);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_SEND_EMOTICON_TO_USER, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_SEND_EMOTICON_TO_USER, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_SEND_EMOTICON_TO_USER, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_SEND_EMOTICON_TO_USER, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -377,7 +377,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_SEND_EMOTICON_TO_USER, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_SEND_EMOTICON_TO_USER, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -409,7 +409,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_CHEAT_MONEY, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_CHEAT_MONEY, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -440,7 +440,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_CHEAT_LEVELUP, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_CHEAT_LEVELUP, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -479,7 +479,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_CHEAT_INITLEVEL, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_CHEAT_INITLEVEL, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -504,7 +504,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_CHEAT_GRADE, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_CHEAT_GRADE, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -529,7 +529,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_CHEAT_EXP, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_CHEAT_EXP, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -556,12 +556,12 @@ namespace NetMessage
 			try
 			{
 				CONVERT_DATA.MultiByteToStream(ref stream, ref offset, text, 128);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_CHEAT_STATE, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_CHEAT_STATE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_CHEAT_STATE, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_CHEAT_STATE, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -594,7 +594,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_CHEAT_STATE, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_CHEAT_STATE, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -617,7 +617,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_COMPLETE_PACKET, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_COMPLETE_PACKET, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -644,7 +644,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_ANNOUNCE, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_ANNOUNCE, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -671,12 +671,12 @@ namespace NetMessage
 			{
 				CONVERT_DATA.ByteToStream(ref stream, ref offset, type);
 				CONVERT_DATA.UIntToStream(ref stream, ref offset, key);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_CELEB_SERV_ALARM, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_CELEB_SERV_ALARM, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_CELEB_SERV_ALARM, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_CELEB_SERV_ALARM, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -710,7 +710,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_CELEB_SERV_ALARM, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_CELEB_SERV_ALARM, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -745,12 +745,12 @@ namespace NetMessage
 				CONVERT_DATA.MultiByteToStream(ref stream, ref offset, userId, 18);
 				CONVERT_DATA.MultiByteToStream(ref stream, ref offset, accessToken, 128);
 				CONVERT_DATA.MultiByteToStream(ref stream, ref offset, sdkVer, 8);
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_AUTH_SERVER, (ushort)offset, (ushort)PACKET.sAUTH_REQ_LOGIN_AUTH_KAKAO, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_AUTH, (ushort)offset, (ushort)eSERVER_AUTH_REQ.AUTH_REQ_LOGIN_AUTH_KAKAO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sAUTH_REQ_LOGIN_AUTH_KAKAO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_AUTH_REQ.AUTH_REQ_LOGIN_AUTH_KAKAO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -786,7 +786,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sAUTH_ANS_LOGIN_AUTH_KAKAO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_AUTH_ANS.AUTH_ANS_LOGIN_AUTH_KAKAO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -818,12 +818,12 @@ namespace NetMessage
 				{
 					CONVERT_DATA.LongToStream(ref stream, ref offset, friendList[i]);
 				}
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_FRIENDS_INFO_KAKAO, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_FRIENDS_INFO_KAKAO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_FRIENDS_INFO_KAKAO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_FRIENDS_INFO_KAKAO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -854,7 +854,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_FRIENDS_INFO_KAKAO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_FRIENDS_INFO_KAKAO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -890,7 +890,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_FRIENDS_INFO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_FRIENDS_INFO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -913,12 +913,12 @@ namespace NetMessage
 			Array.Clear(stream, 0, 10240);	// clear!
 			try
 			{
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_FRIEND_RECOMMEND_LIST, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_RECOMMEND_LIST, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_FRIEND_RECOMMEND_LIST, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_RECOMMEND_LIST, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -960,7 +960,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_FRIEND_RECOMMEND_LIST, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_FRIEND_RECOMMEND_LIST, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -983,12 +983,12 @@ namespace NetMessage
 			Array.Clear(stream, 0, 10240);	// clear!
 			try
 			{
-				if(!client.Send((ushort)AY_OBJECT_TYPE.AYOBJECT_GAME_SERVER, (ushort)offset, (ushort)PACKET.sGAME_REQ_FRIEND_REQUEST_LIST, stream))
+				if(!client.Send((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)offset, (ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_REQUEST_LIST, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_REQ_FRIEND_REQUEST_LIST, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_REQ.GAME_REQ_FRIEND_REQUEST_LIST, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -1030,7 +1030,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_ANS_FRIEND_REQUEST_LIST, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_ANS.GAME_ANS_FRIEND_REQUEST_LIST, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}
@@ -1057,7 +1057,7 @@ namespace NetMessage
 			}
 			catch(Exception except)
 			{
-				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)PACKET.sGAME_NOT_FRIEND_REQUEST_KAKAO, except.ToString(), except);
+				AsyncSocketErrorEventArgs err = new AsyncSocketErrorEventArgs((ushort)eSERVER_GAME_NOT.GAME_NOT_FRIEND_REQUEST_KAKAO, except.ToString(), except);
 
 				ErrorOccured((AsyncSocketErrorEventArgs)err);
 			}

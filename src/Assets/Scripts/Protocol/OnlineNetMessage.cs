@@ -17,7 +17,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_PVP_CHOICE, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_PVP_CHOICE, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -35,12 +35,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_PVP_CHOICE, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_PVP_CHOICE, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_PVP_CHOICE, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_PVP_CHOICE, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -62,7 +62,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_PVP_CHOICE, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_PVP_CHOICE, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -84,7 +84,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_PVP_CHOICE, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_PVP_CHOICE, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -104,7 +104,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_ROOM_UPDATE, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_ROOM_UPDATE, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -143,7 +143,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_HOLE_LOADING_INFO, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_HOLE_LOADING_INFO, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -163,7 +163,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_LOADING, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_LOADING, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -180,12 +180,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_LOADING, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_LOADING, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_LOADING, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_LOADING, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -207,7 +207,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_LOADING, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_LOADING, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -229,7 +229,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_LOADING, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_LOADING, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -248,12 +248,12 @@ namespace NetMessage
 
             try
             {
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_HOLE_PLAY, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_HOLE_PLAY, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_HOLE_PLAY, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_HOLE_PLAY, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -275,7 +275,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_HOLE_PLAY, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_HOLE_PLAY, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -295,7 +295,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_HOLE_PLAY, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_HOLE_PLAY, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -344,7 +344,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_HOLE_RESULT, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_HOLE_RESULT, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -364,7 +364,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_EX, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -381,12 +381,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_SHOT_EX, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_EX, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -408,7 +408,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_SHOT_EX, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_SHOT_EX, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -430,7 +430,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_SHOT_EX, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_SHOT_EX, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -450,7 +450,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_EX2, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX2, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -467,12 +467,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_SHOT_EX2, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX2, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_EX2, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_EX2, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -494,7 +494,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_SHOT_EX2, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_SHOT_EX2, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -516,7 +516,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_SHOT_EX2, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_SHOT_EX2, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -538,7 +538,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -555,12 +555,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_SHOT_CELEBRATION, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_CELEBRATION, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -586,7 +586,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_SHOT_CELEBRATION, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -606,7 +606,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_RESULT, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_RESULT, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
 
@@ -623,12 +623,12 @@ namespace NetMessage
             {
                 count = MakeByteStream(ref buffer);
 
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_SHOT_RESULT, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_RESULT, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_RESULT, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_RESULT, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -650,7 +650,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_SHOT_RESULT, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_SHOT_RESULT, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -693,7 +693,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_SHOT_RESULT, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_SHOT_RESULT, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -713,7 +713,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_DOUBLEPAR, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_DOUBLEPAR, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -735,12 +735,12 @@ namespace NetMessage
 
             try
             {
-                if (!client.Send(MSGHEADER.HEADER.nMessageKey, count, CMD_GAME.REQ_GAME_SHOT_MOTION, buffer))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, count, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_MOTION, buffer))
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.REQ_GAME_SHOT_MOTION, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GAME_SHOT_MOTION, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -762,7 +762,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.ANS_GAME_SHOT_MOTION, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GAME_SHOT_MOTION, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }
@@ -782,7 +782,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                var eventArgs = new AsyncSocketErrorEventArgs(CMD_GAME.NOT_GAME_NEXT_PLAYER, exception.ToString(), exception);
+                var eventArgs = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_GAME_NEXT_PLAYER, exception.ToString(), exception);
                 ErrorOccured(eventArgs);
             }
         }

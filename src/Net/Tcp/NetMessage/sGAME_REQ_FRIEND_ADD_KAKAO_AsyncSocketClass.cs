@@ -24,7 +24,7 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.LongToStream(ref stream, ref start, friendUid);
 				
-				if (!client.Send((int)USER_PROTOCOL_MAIN_TYPE.CS_GAME_MESSAGE, start, 21315, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, 21315, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				
 			}

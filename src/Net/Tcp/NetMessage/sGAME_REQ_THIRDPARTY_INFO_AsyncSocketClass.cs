@@ -23,7 +23,7 @@ namespace NetMessage
 			try
 			{ 
 				CONVERT_DATA.ByteToStream(ref stream, ref start, thirdPartyInfo);
-				if (!client.Send((int)USER_PROTOCOL_MAIN_TYPE.CS_GAME_MESSAGE, start, 21317, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, 21317, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				
 			}

@@ -20,7 +20,7 @@ namespace NetMessage
 			
 			try
 			{
-				if (!client.Send((int)USER_PROTOCOL_MAIN_TYPE.CS_GAME_MESSAGE, start, 21332, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, 21332, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				
 			}

@@ -23,7 +23,7 @@ namespace NetMessage
 			try
 			{	
 				CONVERT_DATA.IntToStream(ref stream, ref start, trophyId);
-				if (!client.Send((int)USER_PROTOCOL_MAIN_TYPE.CS_GAME_MESSAGE, start, 21336, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, 21336, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				
 			}

@@ -21,7 +21,7 @@ namespace NetMessage
 				//대상자의 유니크 ID
 				CONVERT_DATA.LongToStream( ref body, ref i, uId );//8 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_FRIEND_DETAIL_INFO_NEW, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_FRIEND_DETAIL_INFO_NEW, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

@@ -30,7 +30,7 @@ namespace NetMessage
 				//기업 엠블렘 ID
 				CONVERT_DATA.UShortToStream( ref body, ref i, emblemId);//2 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_CREATE, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_CREATE, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

@@ -24,7 +24,7 @@ namespace NetMessage
 				//기업 이름
 				CONVERT_DATA.CharToStream( ref body, ref i, guildName, 13 );//13 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_INFO, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_INFO, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

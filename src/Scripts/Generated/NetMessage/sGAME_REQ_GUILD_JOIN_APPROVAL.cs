@@ -25,7 +25,7 @@ namespace NetMessage
 				//HUB 유일 ID
 				CONVERT_DATA.LongToStream( ref body, ref i, hubUniqueId);//8 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_JOIN_APPROVAL, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_JOIN_APPROVAL, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

@@ -28,7 +28,7 @@ namespace NetMessage
 				//기업 언어 코드
 				CONVERT_DATA.ByteToStream( ref body, ref i, languageCode);//1 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LANGUAGE_CHANGE, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LANGUAGE_CHANGE, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

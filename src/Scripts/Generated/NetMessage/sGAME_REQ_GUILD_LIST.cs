@@ -32,7 +32,7 @@ namespace NetMessage
 				//요청 구분자, 해당 요청에 대한 응답이 하다중으로 도착하는 경우 과거 요청을 검증하고 폐기할 수 있도록
 				CONVERT_DATA.IntToStream( ref body, ref i, reqSequence);//4 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LIST, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_LIST, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

@@ -28,7 +28,7 @@ namespace NetMessage
 				//증가 후 인원
 				CONVERT_DATA.UShortToStream( ref body, ref i, memberLimit);//2 Byte
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_MEMBER_LIMIT_INCREASE, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_GUILD_MEMBER_LIMIT_INCREASE, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

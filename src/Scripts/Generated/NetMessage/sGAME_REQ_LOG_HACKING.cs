@@ -20,7 +20,7 @@ namespace NetMessage
 			Array.Clear(body,0,(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/);
 			try {
 
-				if ( !client.Send( (UInt16)eQUERY.Server_query, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_LOG_HACKING, body ) ) {
+				if ( !client.Send( (UInt16)eSERVER_TYPE.SERVER_GAME, i, (UInt16)eSERVER_GAME_REQ.GAME_REQ_LOG_HACKING, body ) ) {
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}
 				

@@ -26,7 +26,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_ANS_GAME_RECORD, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_ANS.GAME_ANS_GAME_RECORD, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -35,7 +35,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_ANS_GAME_RECORD_COURSE, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_ANS.GAME_ANS_GAME_RECORD_COURSE, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -23,7 +23,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_ANS_GAME_UNPLAYABLE, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_ANS.GAME_ANS_GAME_UNPLAYABLE, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

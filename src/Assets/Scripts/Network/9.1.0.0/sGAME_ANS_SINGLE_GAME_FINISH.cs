@@ -42,7 +42,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_ANS_SINGLE_GAME_FINISH, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_ANS.GAME_ANS_SINGLE_GAME_FINISH, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

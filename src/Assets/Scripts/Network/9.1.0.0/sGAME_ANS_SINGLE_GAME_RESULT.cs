@@ -68,7 +68,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_ANS_SINGLE_GAME_RESULT, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_ANS.GAME_ANS_SINGLE_GAME_RESULT, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -23,7 +23,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_NOT_ROOM_LEAVE, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_NOT.GAME_NOT_ROOM_LEAVE, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

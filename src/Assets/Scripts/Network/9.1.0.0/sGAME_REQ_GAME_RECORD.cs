@@ -17,14 +17,14 @@ namespace NetMessage
             Array.Clear(stream, 0, 10240);
             try
             {
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, length, (uint) PROTOCOL.GAME_REQ_GAME_RECORD, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, length, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_RECORD, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_GAME_RECORD, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_GAME_RECORD, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -26,14 +26,14 @@ namespace NetMessage
                 CONVERT_DATA.DoubleToStream(ref stream, ref offset, this.balldstx);
                 CONVERT_DATA.DoubleToStream(ref stream, ref offset, this.balldsty);
                 CONVERT_DATA.DoubleToStream(ref stream, ref offset, this.balldstz);
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, offset, (uint) PROTOCOL.GAME_REQ_GAME_UNPLAYABLE, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GAME_UNPLAYABLE, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_GAME_UNPLAYABLE, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_GAME_UNPLAYABLE, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

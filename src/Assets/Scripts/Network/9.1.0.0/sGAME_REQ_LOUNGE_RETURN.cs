@@ -23,7 +23,7 @@ namespace NetMessage
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_LOUNGE_RETURN, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_LOUNGE_RETURN, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
             return offset;
@@ -37,14 +37,14 @@ namespace NetMessage
             try
             {
                 num = this.MakeByteStream(ref stream);
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, num, (uint) PROTOCOL.GAME_REQ_LOUNGE_RETURN, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, num, (int)eSERVER_GAME_REQ.GAME_REQ_LOUNGE_RETURN, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_LOUNGE_RETURN, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_LOUNGE_RETURN, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -20,14 +20,14 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.BoolToStream(ref stream, ref offset, this.giveUpGame);
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, offset, (uint) 0x530f, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, offset, (int) 0x530f, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_SINGLE_GAME_FINISH, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_SINGLE_GAME_FINISH, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

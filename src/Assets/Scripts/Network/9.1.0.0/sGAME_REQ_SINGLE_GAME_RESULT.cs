@@ -99,14 +99,14 @@ namespace NetMessage
                 {
                     CONVERT_DATA.LongToStream(ref stream, ref offset, this.friendUid[m]);
                 }
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, offset, (uint) PROTOCOL.GAME_REQ_SINGLE_GAME_RESULT, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, offset, (int)eSERVER_GAME_REQ.GAME_REQ_SINGLE_GAME_RESULT, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_SINGLE_GAME_START, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_SINGLE_GAME_RESULT, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -24,14 +24,14 @@ namespace NetMessage
                 CONVERT_DATA.IntToStream(ref stream, ref offset, this.Tournament_Index);
                 CONVERT_DATA.ByteToStream(ref stream, ref offset, this.RoundIdx);
                 CONVERT_DATA.IntToStream(ref stream, ref offset, this.questId);
-                if (!client.Send((ushort) PROTOCOL.PROTOCOL_HEAD, offset, (uint) PROTOCOL.GAME_REQ_SINGLE_GAME_START, stream))
+                if (!client.Send((ushort) eSERVER_TYPE.SERVER_GAME, offset, (int)eSERVER_GAME_REQ.GAME_REQ_SINGLE_GAME_START, stream))
                 {
                     throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
                 }
             }
             catch (Exception exception)
             {
-                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) PROTOCOL.GAME_REQ_SINGLE_GAME_START, exception.ToString(), exception);
+                AsyncSocketErrorEventArgs e = new AsyncSocketErrorEventArgs((ushort) eSERVER_GAME_REQ.GAME_REQ_SINGLE_GAME_START, exception.ToString(), exception);
                 this.ErrorOccured(e);
             }
         }

@@ -24,7 +24,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_GOLFBAG_EQUIP, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GOLFBAG_EQUIP, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -44,12 +44,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_GOLFBAG_RELEASE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_RELEASE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_GOLFBAG_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -74,7 +74,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_GOLFBAG_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GOLFBAG_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -100,12 +100,12 @@ namespace NetMessage
                 CONVERT_DATA.SByteToStream(ref stream, ref i, materialInvenIndex);
                 CONVERT_DATA.IntToStream(ref stream, ref i, costType);
 				
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_GOLFBAG_COMPOSE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_COMPOSE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_GOLFBAG_COMPOSE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_COMPOSE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -139,7 +139,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_GOLFBAG_COMPOSE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GOLFBAG_COMPOSE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -163,12 +163,12 @@ namespace NetMessage
 				CONVERT_DATA.SByteToStream(ref stream, ref i, invenIndex);
                 CONVERT_DATA.ByteToStream(ref stream, ref i, choice);
 				
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_GOLFBAG_COMPOSE_RESTORE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_COMPOSE_RESTORE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_GOLFBAG_COMPOSE_RESTORE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GOLFBAG_COMPOSE_RESTORE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -196,7 +196,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_GOLFBAG_COMPOSE_RESTORE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GOLFBAG_COMPOSE_RESTORE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -218,12 +218,12 @@ namespace NetMessage
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.IntToStream(ref stream, ref i, shopId);
                 CONVERT_DATA.ByteToStream(ref stream, ref i, moneyType);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_BUY, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_BUY, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_BUY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -255,7 +255,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_BUY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -275,12 +275,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_SELL, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_SELL, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_SELL, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -307,7 +307,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_SELL, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -327,12 +327,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_EQUIP, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_EQUIP, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_EQUIP, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_EQUIP, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -357,7 +357,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_EQUIP, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_EQUIP, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -377,12 +377,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_RELEASE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_RELEASE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -407,7 +407,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -433,12 +433,12 @@ namespace NetMessage
                 CONVERT_DATA.SByteToStream(ref stream, ref i, materialInvenIndex);
                 CONVERT_DATA.IntToStream(ref stream, ref i, costType);
 				
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_COMPOSE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_COMPOSE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_COMPOSE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_COMPOSE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -472,7 +472,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_COMPOSE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_COMPOSE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -496,12 +496,12 @@ namespace NetMessage
 				CONVERT_DATA.SByteToStream(ref stream, ref i, invenIndex);
                 CONVERT_DATA.ByteToStream(ref stream, ref i, choice);
 				
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_CORVER_COMPOSE_RESTORE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_CORVER_COMPOSE_RESTORE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_CORVER_COMPOSE_RESTORE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_CORVER_COMPOSE_RESTORE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -529,7 +529,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_CORVER_COMPOSE_RESTORE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_CORVER_COMPOSE_RESTORE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -551,12 +551,12 @@ namespace NetMessage
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.IntToStream(ref stream, ref i, shopId);
                 CONVERT_DATA.ByteToStream(ref stream, ref i, moneyType);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_BUY, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_BUY, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_BUY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -595,7 +595,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_USE_BUY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_USE_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -616,12 +616,12 @@ namespace NetMessage
 			{
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
 				CONVERT_DATA.UShortToStream(ref stream, ref i, sellCount);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_SELL, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_SELL, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_SELL, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 			return i;
@@ -651,7 +651,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_USE_SELL, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_USE_SELL, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -671,12 +671,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_EQUIP, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_EQUIP, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_EQUIP, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_EQUIP, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -701,7 +701,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_USE_EQUIP, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_USE_EQUIP, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -721,12 +721,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_RELEASE, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_RELEASE, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -751,7 +751,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_USE_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_USE_RELEASE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -771,12 +771,12 @@ namespace NetMessage
 			{
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, inventoryIndex);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_EXPEND, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_EXPEND, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_EXPEND, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_EXPEND, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -803,7 +803,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_ANS_USE_RELEASE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_USE_EXPEND, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -826,7 +826,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_NOT_USE_EXPEND, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_USE_EXPEND, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -847,7 +847,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_NOT_USE_REMOVE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_USE_REMOVE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -878,7 +878,7 @@ namespace NetMessage
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_NOT_USE_RETIRE, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_NOT.GAME_NOT_USE_RETIRE, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}
@@ -900,12 +900,12 @@ namespace NetMessage
 				Array.Clear(stream, 0, 10240);
 				CONVERT_DATA.IntToStream(ref stream, ref i, shopId);
                 CONVERT_DATA.ByteToStream(ref stream, ref i, moneyType);
-				if (client.Send(20000, i, MESSAGE_CODE.GAME_REQ_USE_FUNCTION_BUY, stream) == false)
+				if (client.Send(20000, i, (int)eSERVER_GAME_REQ.GAME_REQ_USE_FUNCTION_BUY, stream) == false)
 				    throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch (Exception e)
 			{
-				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs(MESSAGE_CODE.GAME_REQ_USE_FUNCTION_BUY, e.ToString(), e);
+				AsyncSocketErrorEventArgs args = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_USE_FUNCTION_BUY, e.ToString(), e);
 				ErrorOccured(args);
 			}
 		}

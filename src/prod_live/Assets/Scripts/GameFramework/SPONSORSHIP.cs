@@ -345,7 +345,7 @@ namespace NetMessage
 				CONVERT_DATA.LongToStream(ref stream, ref pos, this.sponseeHubUid);
 				CONVERT_DATA.BoolToStream(ref stream, ref pos, this.useFreeCoupon);
 				
-				if (client.Send(CONVERT_DATA.FF8_PACKET_SEND_CODE, pos, (int) eSERVER_GAME_REQ.GAME_REQ_SPONSORSHIP_SELECT_SPONSEE, stream) == false)
+				if (client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int) eSERVER_GAME_REQ.GAME_REQ_SPONSORSHIP_SELECT_SPONSEE, stream) == false)
 				{
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 				}

@@ -6,7 +6,7 @@ namespace NetMessage
 {
 	public class ServerRequestWithoutDataTemplate : AsyncSocketClass
 	{
-		private const eSERVER_TYPE serverType = (eSERVER_TYPE)CONVERT_DATA.FF8_PACKET_SEND_CODE;
+		private const eSERVER_TYPE serverType = eSERVER_TYPE.SERVER_GAME;
 
 		private int length;
 		private byte[] stream;

@@ -412,7 +412,7 @@ namespace NetMessage
 		GAME_ANS_LIMITEDEDITION_DB_INFO,				//22302
 		
 		//이벤트 버프
-		GAME_ANS_EVENTBUFF_DB_INFO,						//22303
+		GAME_ANS_EVENT_BUFF_INFO,						//22303
 		
 		//골프백 강화 랭킹
 		GAME_ANS_GOLFBAG_ENCHANT_RANK,					//22304

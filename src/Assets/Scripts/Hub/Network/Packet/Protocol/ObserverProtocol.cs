@@ -18,14 +18,14 @@ namespace NetMessage
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, Tournament_Index);
 
-                if (!client.Send(NC_GAME_REQ_MERGE.DECIDE_BYTE, offset, (int)NC_GAME_REQ_SENDER.eGAME_REQ_EVENTMATCH_REWARD, stream))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, offset, (int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_REWARD, stream))
                 {
                     throw (new System.Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR));
                 }
             }
             catch (System.Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)NC_GAME_REQ_SENDER.eGAME_REQ_EVENTMATCH_REWARD, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_REWARD, e.ToString(), e);
 
                 ErrorOccured(error);
             }
@@ -52,7 +52,7 @@ namespace NetMessage
             }
             catch (System.Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)NC_GAME_ANS_RECEIVER.eGAME_ANS_EVENTMATCH_REWARD, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_EVENTMATCH_REWARD, e.ToString(), e);
 
                 ErrorOccured(error);
             }
@@ -73,14 +73,14 @@ namespace NetMessage
 
             try
             {
-                if (!client.Send(NC_GAME_REQ_MERGE.DECIDE_BYTE, offset, (int)NC_GAME_REQ_SENDER.eGAME_REQ_AI_CHANGE, stream))
+                if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, offset, (int)eSERVER_GAME_REQ.GAME_REQ_AI_CHANGE, stream))
                 {
                     throw (new System.Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR));
                 }
             }
             catch (System.Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)NC_GAME_REQ_SENDER.eGAME_REQ_AI_CHANGE, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_AI_CHANGE, e.ToString(), e);
 
                 ErrorOccured(error);
             }
@@ -117,7 +117,7 @@ namespace NetMessage
             }
             catch (System.Exception e)
             {
-                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)NC_GAME_ANS_RECEIVER.eGAME_ANS_AI_CHANGE, e.ToString(), e);
+                Interface.AsyncSocketErrorEventArgs error = new Interface.AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_AI_CHANGE, e.ToString(), e);
 
                 ErrorOccured(error);
             }

@@ -33,7 +33,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_KICKOUT,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_KICKOUT,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -58,13 +58,13 @@ namespace NetMessage
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_EMBLEM_LIST, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_EMBLEM_LIST, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_EMBLEM_LIST,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_EMBLEM_LIST,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -97,7 +97,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_EMBLEM_LIST,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_EMBLEM_LIST,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -124,13 +124,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.UShortToStream(ref stream, ref i, emblemId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_EMBLEM_CHANGE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_EMBLEM_CHANGE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_EMBLEM_CHANGE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_EMBLEM_CHANGE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -161,7 +161,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_EMBLEM_CHANGE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_EMBLEM_CHANGE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -183,13 +183,13 @@ namespace NetMessage
 			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
 			try
 			{ 
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_EVENT_BALLOON_INFO, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BALLOON_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_EVENT_BALLOON_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BALLOON_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -219,7 +219,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_EVENT_BALLOON_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_EVENT_BALLOON_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -241,13 +241,13 @@ namespace NetMessage
 			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
 			try
 			{ 
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_EVENT_BALLOON_REWARD, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BALLOON_REWARD, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_EVENT_BALLOON_REWARD,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_EVENT_BALLOON_REWARD,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -277,7 +277,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_EVENT_BALLOON_REWARD,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_EVENT_BALLOON_REWARD,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -302,13 +302,13 @@ namespace NetMessage
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MISSION_REWARD, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MISSION_REWARD, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MISSION_REWARD,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MISSION_REWARD,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -339,7 +339,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MISSION_REWARD,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MISSION_REWARD,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -366,13 +366,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.LongToStream(ref stream, ref i, hubUniqueId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MANAGER_APPOINT, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MANAGER_APPOINT, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MANAGER_APPOINT,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MANAGER_APPOINT,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -403,7 +403,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MANAGER_APPOINT,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MANAGER_APPOINT,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -430,13 +430,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.LongToStream(ref stream, ref i, hubUniqueId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MANAGER_DEMOTE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MANAGER_DEMOTE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MANAGER_DEMOTE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MANAGER_DEMOTE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -467,7 +467,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MANAGER_DEMOTE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MANAGER_DEMOTE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -492,13 +492,13 @@ namespace NetMessage
 			try
 			{ 
 				CONVERT_DATA.LongToStream(ref stream, ref i, friendUId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_FRIEND_GUILD_INFO, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_GUILD_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_FRIEND_GUILD_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_GUILD_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -530,7 +530,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_FRIEND_GUILD_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_FRIEND_GUILD_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -552,13 +552,13 @@ namespace NetMessage
 			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
 			try
 			{ 
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_WORLDRANK_LAST_WEEK_WINNER, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_WORLDRANK_LAST_WEEK_WINNER, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_WORLDRANK_LAST_WEEK_WINNER,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_WORLDRANK_LAST_WEEK_WINNER,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -591,7 +591,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_WORLDRANK_LAST_WEEK_WINNER,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_WORLDRANK_LAST_WEEK_WINNER,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -616,13 +616,13 @@ namespace NetMessage
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_NOTICE_INFO, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_NOTICE_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_NOTICE_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_NOTICE_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -654,7 +654,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_NOTICE_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_NOTICE_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -681,13 +681,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.CharToStream(ref stream, ref i, noticeText, (int)MAX_COUNT.MAX_GUILD_NOTICE_LENGTH);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_NOTICE_UPDATE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_NOTICE_UPDATE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_NOTICE_UPDATE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_NOTICE_UPDATE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -719,7 +719,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_NOTICE_UPDATE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_NOTICE_UPDATE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -746,13 +746,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.LongToStream(ref stream, ref i, messageId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_INFO, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_INFO, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -789,7 +789,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MESSAGE_INFO,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MESSAGE_INFO,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -816,13 +816,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.CharToStream(ref stream, ref i, messageText, (int)MAX_COUNT.MAX_GUILD_MESSAGE_LENGTH);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_UPDATE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_UPDATE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_UPDATE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_UPDATE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -849,7 +849,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MESSAGE_UPDATE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MESSAGE_UPDATE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -876,13 +876,13 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
 				CONVERT_DATA.LongToStream(ref stream, ref i, messageId);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_DELETE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_DELETE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_GUILD_MESSAGE_DELETE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_DELETE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -913,7 +913,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_GUILD_MESSAGE_DELETE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_GUILD_MESSAGE_DELETE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -935,13 +935,13 @@ namespace NetMessage
 			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
 			try
 			{ 
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_INAPP_LIMITED_PURCHASED_TYPE, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_INAPP_LIMITED_PURCHASED_TYPE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_INAPP_LIMITED_PURCHASED_TYPE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_INAPP_LIMITED_PURCHASED_TYPE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
@@ -970,7 +970,7 @@ namespace NetMessage
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_ANS_INAPP_LIMITED_PURCHASED_TYPE,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_ANS.GAME_ANS_INAPP_LIMITED_PURCHASED_TYPE,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 				return;
@@ -1005,13 +1005,13 @@ namespace NetMessage
 				CONVERT_DATA.SByteToStream(ref stream, ref i, baseInvenIndex);
 				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialItemType, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
 				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialInvenIndex, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
-				if (!client.Send(((int)TCPMSG_STRUCT.NETMSG_REQUEST << 14) + (int)REQ_TYPE.GAME_AREA_REQUEST,i,
-				                 (int)TCP_CATEGORY.GAME_REQ_ITEM_SKILL_UP, stream))
+				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
+				                 (int)eSERVER_GAME_REQ.GAME_REQ_ITEM_SKILL_UP, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
 			}
 			catch(Exception e)
 			{
-				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)TCP_CATEGORY.GAME_REQ_ITEM_SKILL_UP,
+				AsyncSocketErrorEventArgs ea = new AsyncSocketErrorEventArgs((int)eSERVER_GAME_REQ.GAME_REQ_ITEM_SKILL_UP,
 				                                                             e.ToString(), e);
 				ErrorOccured(ea);
 			}
