@@ -12,7 +12,7 @@ namespace NetMessage
 
 		public sGAME_ANS_SPIDER_REWARD(AsyncSocketErrorEventHandler handler)
 		{
-			eventCode = new byte[Global.ITEM_CONSTANT_ARRAY_11];
+			eventCode = new byte[SIZE_DEFINE.MAX_SPIDER_CODE_SIZE];
 			this.OnError += handler;
 		}
 
@@ -24,7 +24,7 @@ namespace NetMessage
 			{
 				CONVERT_DATA.StreamToByte(ref stream, ref pos, ref ack);
 				CONVERT_DATA.StreamToUShort(ref stream, ref pos, ref err);
-				CONVERT_DATA.StreamToMultiByte(ref stream, ref pos, ref eventCode, Global.ITEM_CONSTANT_ARRAY_11);
+				CONVERT_DATA.StreamToMultiByte(ref stream, ref pos, ref eventCode, SIZE_DEFINE.MAX_SPIDER_CODE_SIZE);
 				CONVERT_DATA.StreamToByte(ref stream, ref pos, ref recvType);
 			}
 			catch (Exception e)

@@ -12,8 +12,8 @@ namespace NetMessage
 
 		public sGAME_REQ_SPIDER_REWARD(AsyncSocketErrorEventHandler handler)
 		{
-			eventCode = new byte[Global.ITEM_CONSTANT_ARRAY_11];
-			Array.Clear(eventCode, 0, Global.ITEM_CONSTANT_ARRAY_11);
+			eventCode = new byte[SIZE_DEFINE.MAX_SPIDER_CODE_SIZE];
+			Array.Clear(eventCode, 0, SIZE_DEFINE.MAX_SPIDER_CODE_SIZE);
 			rewardId = new byte[20][];
 			for (int i = 0; i < 20; i++)
 			{
@@ -24,18 +24,18 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+			Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
-				CONVERT_DATA.MultiByteToStream(ref stream, ref pos, eventCode, Global.ITEM_CONSTANT_ARRAY_11);
+				CONVERT_DATA.MultiByteToStream(ref stream, ref pos, eventCode, SIZE_DEFINE.MAX_SPIDER_CODE_SIZE);
 				CONVERT_DATA.ByteToStream(ref stream, ref pos, recvType);
 				CONVERT_DATA.IntToStream(ref stream, ref pos, rewardCount);
 				for (int i = 0; i < 20; i++)
 				{
-					CONVERT_DATA.MultiByteToStream(ref stream, ref pos, rewardId[i], Global.ITEM_CONSTANT_ARRAY_11);
+					CONVERT_DATA.MultiByteToStream(ref stream, ref pos, rewardId[i], SIZE_DEFINE.MAX_SPIDER_REWARDID_SIZE);
 				}
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME, pos, (int)eSERVER_GAME_REQ.GAME_REQ_SPIDER_REWARD, stream))
 				{

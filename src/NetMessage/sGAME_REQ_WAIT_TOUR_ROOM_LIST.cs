@@ -12,9 +12,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[Global.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear(stream, 0, Global.MAX_STREAM_SIZE);
+			Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{

@@ -45,5 +45,17 @@ namespace GolfStar.Tests
 			Assert.Empty(faults);
 			Assert.True(count > 100, count + " requests");
 		}
+
+		[Fact]
+		public void TemplatesReportTheirOwnMessageOnFailure()
+		{
+			List<AsyncSocketErrorEventArgs> errors = new List<AsyncSocketErrorEventArgs>();
+			Messages.Create<sGAME_REQ_DAILY_MISSION_STATE>(errors).MakeByteStream(new CClient());
+			byte[] shortBody = new byte[4];
+			Messages.Create<sGAME_ANS_DAILY_MISSION_STATE>(errors).ParseByteStream(ref shortBody);
+
+			Assert.Equal(new[] { (int)eSERVER_GAME_REQ.GAME_REQ_DAILY_MISSION_STATE, (int)eSERVER_GAME_ANS.GAME_ANS_DAILY_MISSION_STATE },
+				errors.Select(e => e.Protocol));
+		}
 	}
 }

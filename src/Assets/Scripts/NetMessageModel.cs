@@ -923,4 +923,98 @@ namespace NetMessage
         }
     }
 
+    // 길드전 우리 길드원 정보
+    public class GUILDWAR_MY_MEMBER_INFO
+    {
+        public long hubUniqueId;
+        public char[] loginId;
+        public byte grade;
+        public byte level;
+        public int star;
+
+        public GUILDWAR_MY_MEMBER_INFO()
+        {
+            loginId = new char[18];
+            System.Array.Clear(loginId, 0, 18);
+        }
+
+        public void ParseByteStream(ref byte[] stream, ref int pos)
+        {
+            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref hubUniqueId);
+            CONVERT_DATA.StreamToChar(ref stream, ref pos, ref loginId, 18);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref grade);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref level);
+            CONVERT_DATA.StreamToInt(ref stream, ref pos, ref star);
+        }
+    }
+
+    // 길드전 준비창의 상대 길드원 정보
+    public class GUILDWAR_OPPONENT_PREPARE_INFO
+    {
+        public long hubUniqueId;
+        public char[] loginId;
+        public byte grade;
+        public byte level;
+
+        public GUILDWAR_OPPONENT_PREPARE_INFO()
+        {
+            loginId = new char[18];
+            System.Array.Clear(loginId, 0, 18);
+        }
+
+        public void ParseByteStream(ref byte[] stream, ref int pos)
+        {
+            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref hubUniqueId);
+            CONVERT_DATA.StreamToChar(ref stream, ref pos, ref loginId, 18);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref grade);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref level);
+        }
+    }
+
+    // 길드전 경기창의 상대 길드원 정보
+    public class GUILDWAR_OPPONENT_FIGHT_INFO
+    {
+        public long hubUniqueId;
+        public char[] loginId;
+        public byte grade;
+        public byte level;
+        public int star;
+
+        public GUILDWAR_OPPONENT_FIGHT_INFO()
+        {
+            loginId = new char[18];
+            System.Array.Clear(loginId, 0, 18);
+        }
+
+        public void ParseByteStream(ref byte[] stream, ref int pos)
+        {
+            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref hubUniqueId);
+            CONVERT_DATA.StreamToChar(ref stream, ref pos, ref loginId, 18);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref grade);
+            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref level);
+            CONVERT_DATA.StreamToInt(ref stream, ref pos, ref star);
+        }
+    }
+
+    // 길드전 개인전 결과
+    public class GUILDWAR_HISTORY
+    {
+        public long hubUniqueId;
+        public long opponentHubUniqueId;
+        public int result;
+        public int star;
+
+        public GUILDWAR_HISTORY()
+        {
+        }
+
+        public void ParseByteStream(ref byte[] stream, ref int pos)
+        {
+            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref hubUniqueId);
+            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref opponentHubUniqueId);
+            CONVERT_DATA.StreamToInt(ref stream, ref pos, ref result);
+            CONVERT_DATA.StreamToInt(ref stream, ref pos, ref star);
+        }
+    }
+
 }

@@ -14,9 +14,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				CONVERT_DATA.IntToStream (ref stream, ref pos, this.shopId);
@@ -72,7 +72,7 @@ namespace NetMessage
 		}
 		public int MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
 			try
 			{
@@ -129,9 +129,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				CONVERT_DATA.SByteToStream (ref stream, ref pos, this.inventoryIndex);

@@ -17,9 +17,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				masterSkill.MakeByteStream (ref stream, ref pos);
@@ -77,9 +77,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				CONVERT_DATA.UShortToStream (ref stream, ref pos, this.questId);
@@ -184,9 +184,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				if (client.Send ((ushort)eSERVER_TYPE.SERVER_GAME, (ushort)pos, (ushort)eSERVER_GAME_REQ.GAME_REQ_DRINK_INFO, stream) == false)

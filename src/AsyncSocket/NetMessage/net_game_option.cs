@@ -21,9 +21,9 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_STREAM_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
-			Array.Clear (stream, 0, CONVERT_DATA.MAX_STREAM_SIZE);
+			Array.Clear (stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{
 				CONVERT_DATA.ByteToStream (ref stream, ref pos, this.itemType);

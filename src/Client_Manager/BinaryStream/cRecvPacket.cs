@@ -56,10 +56,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+            byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int start = 0;
 
-            System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+            System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -111,10 +111,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -151,10 +151,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -215,20 +215,20 @@ namespace NetMessage
 
 		public sGAME_REQ_FRIEND_ADD(AsyncSocketErrorEventHandler handler)
 		{
-			this.loginId = new char[CConstant.MAX_LOGIN_ID_LENGTH];
-			System.Array.Clear(this.loginId, 0, CConstant.MAX_LOGIN_ID_LENGTH);
+			this.loginId = new char[SIZE_DEFINE.MAX_LOGINID_SIZE];
+			System.Array.Clear(this.loginId, 0, SIZE_DEFINE.MAX_LOGINID_SIZE);
 			OnError += handler;
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
-				CONVERT_DATA.CharToStream(ref bytes, ref start, this.loginId, CConstant.MAX_LOGIN_ID_LENGTH);
+				CONVERT_DATA.CharToStream(ref bytes, ref start, this.loginId, SIZE_DEFINE.MAX_LOGINID_SIZE);
 
 				if(!client.Send((int)eSERVER_TYPE.SERVER_GAME, start, (int)eSERVER_GAME_REQ.GAME_REQ_FRIEND_ADD, bytes))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
@@ -290,10 +290,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -385,10 +385,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -418,7 +418,7 @@ namespace NetMessage
 
 		public sGAME_ANS_FRIEND_ACHIEVE_COMPLETE_INFO(AsyncSocketErrorEventHandler handler)
 		{
-			this.achieveCompletedList = new sbyte[CConstant.MAX_ACHIEVE_COMPLETE];
+			this.achieveCompletedList = new sbyte[SIZE_DEFINE.MAX_ACHIEVE_COMPLETE_BINARY_SIZE];
 			OnError += handler;
 		}
 
@@ -431,7 +431,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
 				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
 				CONVERT_DATA.StreamToLong(ref stream, ref start, ref uId);
-				CONVERT_DATA.StreamToMultiSByte(ref stream, ref start, ref this.achieveCompletedList, CConstant.MAX_ACHIEVE_COMPLETE);
+				CONVERT_DATA.StreamToMultiSByte(ref stream, ref start, ref this.achieveCompletedList, SIZE_DEFINE.MAX_ACHIEVE_COMPLETE_BINARY_SIZE);
 			}
 			catch(Exception e)
 			{
@@ -455,10 +455,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -488,8 +488,8 @@ namespace NetMessage
 
 		public sGAME_ANS_OPEN_MAILBOX(AsyncSocketErrorEventHandler handler)
 		{
-			this.mailInfo = new TINYMAILINFO[CConstant.MAX_MAILBOX_COUNT];
-			for(int i=0; i<CConstant.MAX_MAILBOX_COUNT; i++)
+			this.mailInfo = new TINYMAILINFO[SIZE_DEFINE.MAX_MAIL_COUNT];
+			for(int i=0; i<SIZE_DEFINE.MAX_MAIL_COUNT; i++)
 			{
 				this.mailInfo[i] = new TINYMAILINFO();
 			}
@@ -506,7 +506,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
 				CONVERT_DATA.StreamToByte(ref stream, ref start, ref count);
 
-				for(int i=0; i<CConstant.MAX_MAILBOX_COUNT; i++)
+				for(int i=0; i<SIZE_DEFINE.MAX_MAIL_COUNT; i++)
 				{
 					this.mailInfo[i].ParseByteStream(ref stream, ref start);
 				}
@@ -532,10 +532,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -600,10 +600,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -669,10 +669,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -742,23 +742,23 @@ namespace NetMessage
 
 		public sGAME_REQ_SEND_MAIL(AsyncSocketErrorEventHandler handler)
 		{
-			this.loginId = new char[CConstant.MAX_LOGIN_ID_LENGTH];
-			System.Array.Clear(this.loginId, 0, CConstant.MAX_LOGIN_ID_LENGTH);
-			this.content = new char[CConstant.MAX_MAIL_LENGTH];
-			System.Array.Clear(this.content, 0, CConstant.MAX_MAIL_LENGTH);
+			this.loginId = new char[SIZE_DEFINE.MAX_LOGINID_SIZE];
+			System.Array.Clear(this.loginId, 0, SIZE_DEFINE.MAX_LOGINID_SIZE);
+			this.content = new char[SIZE_DEFINE.MAX_CONTENT_SIZE];
+			System.Array.Clear(this.content, 0, SIZE_DEFINE.MAX_CONTENT_SIZE);
 			OnError += handler;
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
-				CONVERT_DATA.CharToStream(ref bytes, ref start, this.loginId, CConstant.MAX_LOGIN_ID_LENGTH);
-				CONVERT_DATA.CharToStream(ref bytes, ref start, this.content, CConstant.MAX_MAIL_LENGTH);
+				CONVERT_DATA.CharToStream(ref bytes, ref start, this.loginId, SIZE_DEFINE.MAX_LOGINID_SIZE);
+				CONVERT_DATA.CharToStream(ref bytes, ref start, this.content, SIZE_DEFINE.MAX_CONTENT_SIZE);
 				CONVERT_DATA.ByteToStream(ref bytes, ref start, this.attachType);
 				CONVERT_DATA.IntToStream(ref bytes, ref start, this.attachCount);
 				CONVERT_DATA.SByteToStream(ref bytes, ref start, this.inventoryIndex);
@@ -814,7 +814,7 @@ namespace NetMessage
 
 		public sGAME_NOT_RECV_MAIL(AsyncSocketErrorEventHandler handler)
 		{
-			this.sendLoginId = new char[CConstant.MAX_LOGIN_ID_LENGTH];
+			this.sendLoginId = new char[SIZE_DEFINE.MAX_LOGINID_SIZE];
 			this.mailInfo = new TINYMAILINFO();
 			OnError += handler;
 		}
@@ -825,7 +825,7 @@ namespace NetMessage
 			try
 			{
 				this.mailInfo.ParseByteStream(ref stream, ref start);
-				CONVERT_DATA.StreamToChar(ref stream, ref start, ref this.sendLoginId, CConstant.MAX_LOGIN_ID_LENGTH);
+				CONVERT_DATA.StreamToChar(ref stream, ref start, ref this.sendLoginId, SIZE_DEFINE.MAX_LOGINID_SIZE);
 			}
 			catch(Exception e)
 			{
@@ -844,10 +844,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
 
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -874,8 +874,8 @@ namespace NetMessage
 
 		public sGAME_ANS_FRIEND_AI_INFO(AsyncSocketErrorEventHandler handler)
 		{
-			this.aiInfo = new FRIENDAI[CConstant.FRIEND_AI_MAX];
-			for(int i=0; i<CConstant.FRIEND_AI_MAX; i++)
+			this.aiInfo = new FRIENDAI[SIZE_DEFINE.MAX_FRIEND_AI_COUNT];
+			for(int i=0; i<SIZE_DEFINE.MAX_FRIEND_AI_COUNT; i++)
 			{
 				this.aiInfo[i] = new FRIENDAI();
 			}
@@ -891,7 +891,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
 				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
 				CONVERT_DATA.StreamToInt(ref stream, ref start, ref this.friendAICount);
-				for(int i=0; i<CConstant.FRIEND_AI_MAX; i++)
+				for(int i=0; i<SIZE_DEFINE.MAX_FRIEND_AI_COUNT; i++)
 				{
 					aiInfo[i].ParseByteStream(ref stream, ref start);
 				}
@@ -917,10 +917,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(CClient client)
 		{
-			byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+			byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int start = 0;
  
-			System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+			System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
  
 			try
 			{
@@ -980,10 +980,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+            byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int start = 0;
 
-            System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+            System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -1046,10 +1046,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+            byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int start = 0;
 
-            System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+            System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -1110,10 +1110,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            byte[] bytes = new byte[CConstant.PACKET_MAX_LENGTH_FOR_GS];
+            byte[] bytes = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int start = 0;
 
-            System.Array.Clear(bytes, 0, CConstant.PACKET_MAX_LENGTH_FOR_GS);
+            System.Array.Clear(bytes, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {

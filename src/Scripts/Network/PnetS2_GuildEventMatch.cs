@@ -43,9 +43,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_JOINED_INFO, stream))
@@ -69,8 +69,8 @@ namespace NetMessage
 
         public sGAME_ANS_GUILD_MATCH_JOINED_INFO(Interface.AsyncSocketErrorEventHandler handler)
         {
-            this.guildMatchJoinedInfo = new GUILD_MATCH_JOINED_INFO[guildConST.MAX_LEAGUE_MATCH_JOINED];
-            for (int i = 0; i < guildConST.MAX_LEAGUE_MATCH_JOINED; ++i)
+            this.guildMatchJoinedInfo = new GUILD_MATCH_JOINED_INFO[SIZE_DEFINE.MAX_GUILD_MATCH_LEAGUE_COUNT];
+            for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MATCH_LEAGUE_COUNT; ++i)
             {
                 this.guildMatchJoinedInfo[i] = new GUILD_MATCH_JOINED_INFO();
             }
@@ -85,7 +85,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToByte(ref stream, ref offset, ref ack);
                 CONVERT_DATA.StreamToUShort(ref stream, ref offset, ref err);
 
-                for (int i = 0; i < guildConST.MAX_LEAGUE_MATCH_JOINED; ++i)
+                for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MATCH_LEAGUE_COUNT; ++i)
                 {
                     guildMatchJoinedInfo[i].ParseByteStream(ref stream, ref offset);
                 }
@@ -109,9 +109,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, this.guildLeagueId);
@@ -166,9 +166,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, guildLeagueId);
@@ -239,9 +239,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_GUILD_RANK, stream))
@@ -301,9 +301,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, guildLeagueId);
@@ -331,8 +331,8 @@ namespace NetMessage
 
         public sGAME_ANS_GUILD_MATCH_MEMBER_RANK(Interface.AsyncSocketErrorEventHandler handler)
         {
-            guildMatchMemeberRank = new GUILD_MATCH_MEMBER_RANK[guildConST.MAX_GUILD_MEMBER_COUNT];
-            for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT; ++i)
+            guildMatchMemeberRank = new GUILD_MATCH_MEMBER_RANK[SIZE_DEFINE.MAX_GUILD_MEMBER];
+            for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER; ++i)
             {
                 this.guildMatchMemeberRank[i] = new GUILD_MATCH_MEMBER_RANK();
             }
@@ -348,7 +348,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToUShort(ref stream, ref offset, ref err);
                 CONVERT_DATA.StreamToInt(ref stream, ref offset, ref memberCount);
 
-                for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT; ++i)
+                for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER; ++i)
                 {
                     guildMatchMemeberRank[i].ParseByteStream(ref stream, ref offset);
                 }
@@ -369,9 +369,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MY_RANK, stream))
@@ -426,9 +426,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_MEMBER, stream))
@@ -454,8 +454,8 @@ namespace NetMessage
 
         public sGAME_ANS_GUILD_MATCH_MEMBER(Interface.AsyncSocketErrorEventHandler handler)
         {
-            guildMatchPlayableMemeber = new GUILD_MATCH_PLAYABLE_MEMBER[guildConST.MAX_GUILD_MEMBER_COUNT];
-            for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT; ++i)
+            guildMatchPlayableMemeber = new GUILD_MATCH_PLAYABLE_MEMBER[SIZE_DEFINE.MAX_GUILD_MEMBER];
+            for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER; ++i)
             {
                 this.guildMatchPlayableMemeber[i] = new GUILD_MATCH_PLAYABLE_MEMBER();
             }
@@ -471,7 +471,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToUShort(ref stream, ref offset, ref err);
                 CONVERT_DATA.StreamToInt(ref stream, ref offset, ref memberCount);
 
-                for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT; ++i)
+                for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER; ++i)
                 {
                     guildMatchPlayableMemeber[i].ParseByteStream(ref stream, ref offset);
                 }
@@ -492,9 +492,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_WAITINGROOM, stream))
@@ -547,9 +547,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_REWARD_INFO, stream))
@@ -576,8 +576,8 @@ namespace NetMessage
 
         public sGAME_ANS_GUILD_MATCH_REWARD_INFO(Interface.AsyncSocketErrorEventHandler handler)
         {
-            guildMatchMember = new GUILD_MATCH_MEMBER_LAST_RANK[guildConST.MAX_GUILD_MEMBER_COUNT];
-            for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT ; ++i)
+            guildMatchMember = new GUILD_MATCH_MEMBER_LAST_RANK[SIZE_DEFINE.MAX_GUILD_MEMBER];
+            for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER ; ++i)
             {
                 this.guildMatchMember[i] = new GUILD_MATCH_MEMBER_LAST_RANK();
             }
@@ -596,7 +596,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToInt(ref stream, ref offset, ref guildRank);
                 CONVERT_DATA.StreamToFloat(ref stream, ref offset, ref rankRange);
 
-                for (int i = 0; i < guildConST.MAX_GUILD_MEMBER_COUNT; ++i)
+                for (int i = 0; i < SIZE_DEFINE.MAX_GUILD_MEMBER; ++i)
                 {
                     guildMatchMember[i].ParseByteStream(ref stream, ref offset);
                 }
@@ -617,9 +617,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MATCH_RECV_REWARD, stream))
@@ -669,9 +669,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_WORLD_CAREER_INFO, stream))
@@ -725,9 +725,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, worldGrade);
@@ -780,9 +780,9 @@ namespace NetMessage
         }
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, questId);
@@ -837,9 +837,9 @@ namespace NetMessage
 
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 CONVERT_DATA.IntToStream(ref stream, ref offset, Tournament_Index);
@@ -868,8 +868,8 @@ namespace NetMessage
 
         public sGAME_ANS_EVENTMATCH_RANK(Interface.AsyncSocketErrorEventHandler handler)
         {
-            this.eventMatchRankTop100 = new EVENTMATCH_RANK[eventMatchConST.MAX_EVENT_MATCH_RANK];
-            for (int i = 0; i < eventMatchConST.MAX_EVENT_MATCH_RANK; ++i)
+            this.eventMatchRankTop100 = new EVENTMATCH_RANK[SIZE_DEFINE.MAX_EVENTMATCH_RANK_COUNT];
+            for (int i = 0; i < SIZE_DEFINE.MAX_EVENTMATCH_RANK_COUNT; ++i)
             {
                 this.eventMatchRankTop100[i] = new EVENTMATCH_RANK();
             }
@@ -888,7 +888,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToInt(ref stream, ref offset, ref Tournament_Index);
                 CONVERT_DATA.StreamToInt(ref stream, ref offset, ref RemainTime);
 
-                for (int i = 0; i < eventMatchConST.MAX_EVENT_MATCH_RANK; ++i)
+                for (int i = 0; i < SIZE_DEFINE.MAX_EVENTMATCH_RANK_COUNT; ++i)
                 {
                     eventMatchRankTop100[i].ParseByteStream(ref stream, ref offset);
                 }
@@ -911,9 +911,9 @@ namespace NetMessage
 
         public void MakeByteStream(Interface.CClient client)
         {
-            byte[] stream = new byte[CONVERT_DATA.STREAM_SIZE];
+            byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             int offset = 0;
-            Array.Clear(stream, 0, CONVERT_DATA.STREAM_SIZE);
+            Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
             try
             {
                 if (!client.Send(20000, offset, (int)eSERVER_GAME_REQ.GAME_REQ_EVENTMATCH_INFO, stream))
@@ -937,8 +937,8 @@ namespace NetMessage
 
         public sGAME_ANS_EVENTMATCH_INFO(Interface.AsyncSocketErrorEventHandler handler)
         {
-            this.eventMatchInfo = new EVENTMATCH_INFO[eventMatchConST.MAX_EVENT_MATCH_COUNT];
-            for (int i = 0; i < eventMatchConST.MAX_EVENT_MATCH_COUNT; ++i)
+            this.eventMatchInfo = new EVENTMATCH_INFO[SIZE_DEFINE.MAX_EVENTMATCH_INFO_COUNT];
+            for (int i = 0; i < SIZE_DEFINE.MAX_EVENTMATCH_INFO_COUNT; ++i)
             {
                 this.eventMatchInfo[i] = new EVENTMATCH_INFO();
             }
@@ -954,7 +954,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToByte(ref stream, ref offset, ref ack);
                 CONVERT_DATA.StreamToUShort(ref stream, ref offset, ref err);
 
-                for(int i = 0; i <eventMatchConST.MAX_EVENT_MATCH_COUNT; ++i)
+                for(int i = 0; i <SIZE_DEFINE.MAX_EVENTMATCH_INFO_COUNT; ++i)
                 {
                     eventMatchInfo[i].ParseByteStream(ref stream, ref offset);
                 }

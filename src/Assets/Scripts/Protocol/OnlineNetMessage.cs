@@ -26,10 +26,10 @@ namespace NetMessage
 
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -171,10 +171,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -241,10 +241,10 @@ namespace NetMessage
         public int MakeByteStream(ref byte[] stream) { return 0; }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -312,7 +312,7 @@ namespace NetMessage
             public double totalCompensation;
             public int eventCompensation;
 
-            public _DATA() { loginId = new char[MAX.ID_SIZE]; Array.Clear(loginId, 0, MAX.ID_SIZE); }
+            public _DATA() { loginId = new char[SIZE_DEFINE.MAX_ID_SIZE]; Array.Clear(loginId, 0, SIZE_DEFINE.MAX_ID_SIZE); }
         }
 
         public byte count;
@@ -320,8 +320,8 @@ namespace NetMessage
 
         public sGAME_NOT_GAME_HOLE_RESULT(AsyncSocketErrorEventHandler handler)
         {
-            data = new _DATA[MAX.MAX_ROOM_MEMBER];
-            for (var i = 0; i < MAX.MAX_ROOM_MEMBER; i++) { data[i] = new _DATA(); }
+            data = new _DATA[SIZE_DEFINE.MAX_PLAYERS];
+            for (var i = 0; i < SIZE_DEFINE.MAX_PLAYERS; i++) { data[i] = new _DATA(); }
             OnError += handler;
         }
         public void ParseByteStream(ref byte[] stream)
@@ -331,9 +331,9 @@ namespace NetMessage
             try
             {
                 CONVERT_DATA.StreamToByte(ref stream, ref readOffset, ref count);
-                for (var i = 0; i < MAX.MAX_ROOM_MEMBER; i++)
+                for (var i = 0; i < SIZE_DEFINE.MAX_PLAYERS; i++)
                 {
-                    CONVERT_DATA.StreamToChar(ref stream, ref readOffset, ref data[i].loginId, MAX.ID_SIZE);
+                    CONVERT_DATA.StreamToChar(ref stream, ref readOffset, ref data[i].loginId, SIZE_DEFINE.MAX_ID_SIZE);
                     CONVERT_DATA.StreamToByte(ref stream, ref readOffset, ref data[i].holeResult);
                     CONVERT_DATA.StreamToSByte(ref stream, ref readOffset, ref data[i].score);
                     CONVERT_DATA.StreamToByte(ref stream, ref readOffset, ref data[i].shot);
@@ -372,10 +372,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -458,10 +458,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -546,10 +546,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -614,10 +614,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {
@@ -667,8 +667,8 @@ namespace NetMessage
         public ushort shotCnt;
         public sGAME_NOT_GAME_SHOT_RESULT(AsyncSocketErrorEventHandler handler)
         {
-            compensation = new COMPENSATION[MAX.SHOT_COMPENSATION_SIZE];
-            for (var i = 0; i < MAX.SHOT_COMPENSATION_SIZE; i++)
+            compensation = new COMPENSATION[(int)eCOMPENSATION_TYPE.MAX_COMPENSATION_TYPE];
+            for (var i = 0; i < (int)eCOMPENSATION_TYPE.MAX_COMPENSATION_TYPE; i++)
             {
                 compensation[i] = new COMPENSATION();
             }
@@ -685,7 +685,7 @@ namespace NetMessage
                 CONVERT_DATA.StreamToUShort(ref stream, ref readOffset, ref spiritualStrength);
                 CONVERT_DATA.StreamToInt(ref stream, ref readOffset, ref totalCompensation);
                 CONVERT_DATA.StreamToByte(ref stream, ref readOffset, ref count);
-                for (var i = 0; i < MAX.SHOT_COMPENSATION_SIZE; i++)
+                for (var i = 0; i < (int)eCOMPENSATION_TYPE.MAX_COMPENSATION_TYPE; i++)
                 {
                     compensation[i].ParseByteStream(ref stream, ref readOffset);
                 }
@@ -728,10 +728,10 @@ namespace NetMessage
         }
         public void MakeByteStream(CClient client)
         {
-            var buffer = new byte[CONVERT_DATA.MAX_SOCKET_BUFF_SIZE];
+            var buffer = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
             var count = 0;
 
-            Array.Clear(buffer, 0, CONVERT_DATA.MAX_SOCKET_BUFF_SIZE);
+            Array.Clear(buffer, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
             try
             {

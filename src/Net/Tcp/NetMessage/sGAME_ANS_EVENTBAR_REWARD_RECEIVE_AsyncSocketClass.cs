@@ -28,15 +28,15 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out eventId);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out step1RewardComplete);				
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out step2RewardComplete);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out step3RewardComplete);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out step4RewardComplete);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out step5RewardComplete);				
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out reqRewardStepNum);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref eventId);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref step1RewardComplete);				
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref step2RewardComplete);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref step3RewardComplete);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref step4RewardComplete);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref step5RewardComplete);				
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref reqRewardStepNum);
 			}
 			
 			catch (Exception ex)

@@ -21,8 +21,8 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);				
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);				
 				friendsInviteInfo = new FRIENDS_INVITE_INFO();				
 				friendsInviteInfo.ParseByteStream(ref stream, ref start);
 			}

@@ -21,9 +21,9 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToLong(ref stream, ref start, out friendUid);			
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToLong(ref stream, ref start, ref friendUid);			
 			}
 			catch (Exception ex)
 			{

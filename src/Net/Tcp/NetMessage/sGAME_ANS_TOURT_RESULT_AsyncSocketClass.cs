@@ -25,13 +25,13 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourId);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out rank);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourPoint);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourPlayer);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out rewardId);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourId);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref rank);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourPoint);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourPlayer);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref rewardId);
 			}
 			
 			catch (Exception ex)

@@ -38,12 +38,12 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourId);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourWeek);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out courseSelectId);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out tourGrade);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourId);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourWeek);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref courseSelectId);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref tourGrade);
 				for(int i=0; i<4; i++)
 				{
 					myTourneyInfo[i].ParseByteStream(ref stream, ref start);
@@ -52,7 +52,7 @@ namespace NetMessage
 				{
 					tourneyInfo[i].ParseByteStream(ref stream, ref start);
 				}
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out recvReward);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref recvReward);
 			}
 			
 			catch (Exception ex)

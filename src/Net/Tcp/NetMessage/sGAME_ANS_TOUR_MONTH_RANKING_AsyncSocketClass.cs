@@ -31,12 +31,12 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourId);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out myRank);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out myTourPoint);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out totalPlayerCount);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourId);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref myRank);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref myTourPoint);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref totalPlayerCount);
 				for(int i=0; i<50; i++)
 				{
 					tourRankInfo[i].ParseByteStream(ref stream, ref start);

@@ -33,14 +33,14 @@ namespace NetMessage
 			Int32 start = 0;
 			try
 			{
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out ack);
-				CONVERT_DATA.StreamToUShort(ref stream, ref start, out err);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourId);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourWeek);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out tourGrade);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out tourneyRank);
-				CONVERT_DATA.StreamToByte(ref stream, ref start, out gradeChange);
-				CONVERT_DATA.StreamToInt(ref stream, ref start, out rewardId);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref ack);
+				CONVERT_DATA.StreamToUShort(ref stream, ref start, ref err);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourId);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourWeek);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref tourGrade);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref tourneyRank);
+				CONVERT_DATA.StreamToByte(ref stream, ref start, ref gradeChange);
+				CONVERT_DATA.StreamToInt(ref stream, ref start, ref rewardId);
 				for(int i=0; i<4; i++)
 				{
 					roundRankInfo[i].ParseByteStream(ref stream, ref start);

@@ -1,5 +1,4 @@
 using System;
-using Network;
 
 namespace NetMessage
 {
@@ -11,8 +10,8 @@ namespace NetMessage
 		public FRIEND_COURSE_RECORD[] friendCourseRecord;
 		public sGAME_ANS_FRIEND_COURSE_RECORD(Interface.AsyncSocketErrorEventHandler handler)
 		{
-			friendCourseRecord = new FRIEND_COURSE_RECORD[(UInt16)MAX_COURSE.MAX/*15*/];
-			for(int i = 0; i < (UInt16)MAX_COURSE.MAX/*15*/; i++)
+			friendCourseRecord = new FRIEND_COURSE_RECORD[(UInt16)SIZE_DEFINE.MAX_COURSE_COUNT/*15*/];
+			for(int i = 0; i < (UInt16)SIZE_DEFINE.MAX_COURSE_COUNT/*15*/; i++)
 			{
 				friendCourseRecord[i] = new FRIEND_COURSE_RECORD();
 			}
@@ -26,7 +25,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToUShort( ref stream, ref i, ref err );
 				CONVERT_DATA.StreamToLong( ref stream, ref i, ref uId );
 				
-				for(int j = 0; j < (UInt16)MAX_COURSE.MAX; j++)
+				for(int j = 0; j < (UInt16)SIZE_DEFINE.MAX_COURSE_COUNT; j++)
 				{
 					friendCourseRecord[j].ParseByteStream( ref stream, ref i );
 				}

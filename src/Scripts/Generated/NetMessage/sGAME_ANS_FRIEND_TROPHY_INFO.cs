@@ -1,5 +1,4 @@
 using System;
-using Network;
 
 namespace NetMessage
 {
@@ -14,8 +13,8 @@ namespace NetMessage
 		public TROPHY_INFO[] trophyInfo;
 		public sGAME_ANS_FRIEND_TROPHY_INFO(Interface.AsyncSocketErrorEventHandler handler)
 		{
-			trophyInfo = new TROPHY_INFO[(UInt16)eConstData.TROPHY_COUNT/*50*/];
-			for(int i = 0; i < (UInt16)eConstData.TROPHY_COUNT/*50*/; i++)
+			trophyInfo = new TROPHY_INFO[(UInt16)SIZE_DEFINE.MAX_TROPHY_COUNT/*50*/];
+			for(int i = 0; i < (UInt16)SIZE_DEFINE.MAX_TROPHY_COUNT/*50*/; i++)
 			{
 				trophyInfo[i] = new TROPHY_INFO();
 			}
@@ -29,7 +28,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToUShort( ref stream, ref i, ref err );
 				CONVERT_DATA.StreamToLong( ref stream, ref i, ref uId );
 				
-				for(int j = 0; j < (UInt16)eConstData.TROPHY_COUNT; j++)
+				for(int j = 0; j < (UInt16)SIZE_DEFINE.MAX_TROPHY_COUNT; j++)
 				{
 					trophyInfo[j].ParseByteStream( ref stream, ref i );
 				}

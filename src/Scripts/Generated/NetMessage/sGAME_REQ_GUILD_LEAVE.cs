@@ -1,5 +1,4 @@
 using System;
-using Network;
 
 namespace NetMessage
 {
@@ -12,10 +11,10 @@ namespace NetMessage
 		}
 		public void MakeByteStream(Interface.CClient client)
 		{
-			byte[] body = new byte[(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/];
+			byte[] body = new byte[(UInt16)SIZE_DEFINE.MAX_PACKET_SIZE/*10240*/];
 			int i = 0;
 
-			Array.Clear(body,0,(UInt16)eQueryConstSize.sPACKET_LOGIN_BIN_RECV_DATA_MAX/*10240*/);
+			Array.Clear(body,0,(UInt16)SIZE_DEFINE.MAX_PACKET_SIZE/*10240*/);
 			try {
 
 				//기업 유일 ID

@@ -8,7 +8,7 @@ namespace NetMessage
     public class WorldstarInfo
 	{
 		public long		hubUniqueId;
-		public char[]	loginId = new char[ConstValue.MAX_STARID_LEN + 1];
+		public char[]	loginId = new char[SIZE_DEFINE.MAX_STARID_LEN + 1];
 		public int		rank;
 		public int		playRoundCount;
 		public int		top3Count;
@@ -47,7 +47,7 @@ namespace NetMessage
 			WorldstarInfo worldstarInfo = new WorldstarInfo();
 			
 			CONVERT_DATA.StreamToLong (ref stream, ref pos, ref worldstarInfo.hubUniqueId);
-			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref worldstarInfo.loginId, ConstValue.MAX_STARID_LEN + 1);
+			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref worldstarInfo.loginId, SIZE_DEFINE.MAX_STARID_LEN + 1);
 			CONVERT_DATA.StreamToInt(ref stream, ref pos, ref worldstarInfo.rank);
 			CONVERT_DATA.StreamToInt(ref stream, ref pos, ref worldstarInfo.playRoundCount);
 			CONVERT_DATA.StreamToInt(ref stream, ref pos, ref worldstarInfo.top3Count);
@@ -66,7 +66,7 @@ namespace NetMessage
 	public class SpecialSposorInfo
 	{
 		public long		hubUid;
-		public char[]	loginId = new char[ConstValue.MAX_STARID_LEN + 1];
+		public char[]	loginId = new char[SIZE_DEFINE.MAX_STARID_LEN + 1];
 		public byte		prizeType;
 		public int		prizeAmount;
 		
@@ -74,7 +74,7 @@ namespace NetMessage
 		{
 			SpecialSposorInfo info = new SpecialSposorInfo();
 			CONVERT_DATA.StreamToLong(ref stream, ref pos, ref info.hubUid);
-			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref info.loginId, ConstValue.MAX_STARID_LEN + 1);
+			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref info.loginId, SIZE_DEFINE.MAX_STARID_LEN + 1);
 			CONVERT_DATA.StreamToByte(ref stream, ref pos, ref info.prizeType);
 			CONVERT_DATA.StreamToInt(ref stream, ref pos, ref info.prizeAmount);
 			return info;
@@ -85,7 +85,7 @@ namespace NetMessage
 	{
 		public long hubUid;
 		
-		public char[] loginId = new char[ConstValue.MAX_STARID_LEN + 1];
+		public char[] loginId = new char[SIZE_DEFINE.MAX_STARID_LEN + 1];
 		public int rank;
 		public int level;
 		public int grade;
@@ -98,7 +98,7 @@ namespace NetMessage
 			SponsorshipRankingInfo info = new SponsorshipRankingInfo();
 			
 			CONVERT_DATA.StreamToLong  (ref stream, ref pos, ref info.hubUid);
-			CONVERT_DATA.StreamToChar  (ref stream, ref pos, ref info.loginId, ConstValue.MAX_STARID_LEN + 1);
+			CONVERT_DATA.StreamToChar  (ref stream, ref pos, ref info.loginId, SIZE_DEFINE.MAX_STARID_LEN + 1);
 			CONVERT_DATA.StreamToInt   (ref stream, ref pos, ref info.rank);
 			CONVERT_DATA.StreamToInt   (ref stream, ref pos, ref info.level);
 			CONVERT_DATA.StreamToInt   (ref stream, ref pos, ref info.grade);
@@ -334,10 +334,10 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[CONVERT_DATA.MAX_PACKET_SIZE];
+			byte[] stream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
 			int pos = 0;
 
-			Array.Clear(stream, 0, CONVERT_DATA.MAX_PACKET_SIZE);
+			Array.Clear(stream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 
 			try
 			{
@@ -399,14 +399,14 @@ namespace NetMessage
 		
 		public byte rewardMoneyType;
 		public int rewardMoneyAmount;
-		public char[] sponseeLoginId = new char[ConstValue.MAX_STARID_LEN + 1];
+		public char[] sponseeLoginId = new char[SIZE_DEFINE.MAX_STARID_LEN + 1];
 		public sGAME_ANS_SPONSORSHIP_REWARDINFO(AsyncSocketErrorEventHandler handler) : base(handler, eSERVER_GAME_ANS.GAME_ANS_SPONSORSHIP_REWARDINFO) { }
 		
 		protected override void readBody(ref byte[] stream, ref int pos)
 		{
-			Array.Clear(sponseeLoginId, 0, ConstValue.MAX_STARID_LEN + 1);
+			Array.Clear(sponseeLoginId, 0, SIZE_DEFINE.MAX_STARID_LEN + 1);
 			CONVERT_DATA.StreamToBool(ref stream, ref pos, ref thereIsLastReward);
-			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref sponseeLoginId, ConstValue.MAX_STARID_LEN + 1);
+			CONVERT_DATA.StreamToChar(ref stream, ref pos, ref sponseeLoginId, SIZE_DEFINE.MAX_STARID_LEN + 1);
 			CONVERT_DATA.StreamToByte(ref stream, ref pos, ref sponLeagueRank);
 			CONVERT_DATA.StreamToInt(ref stream, ref pos, ref totalSponsorCount);
 			CONVERT_DATA.StreamToByte(ref stream, ref pos, ref rewardMoneyType);

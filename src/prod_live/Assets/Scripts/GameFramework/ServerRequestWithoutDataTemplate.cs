@@ -55,8 +55,8 @@ namespace NetMessage
 
 		protected virtual byte[] createStreamForRequest()
 		{
-			byte[] newStream = new byte[CONVERT_DATA.MAX_PACKET_SIZE];
-			Array.Clear(newStream, 0, CONVERT_DATA.MAX_PACKET_SIZE);
+			byte[] newStream = new byte[SIZE_DEFINE.MAX_PACKET_SIZE];
+			Array.Clear(newStream, 0, SIZE_DEFINE.MAX_PACKET_SIZE);
 			return newStream;
 		}
 	}

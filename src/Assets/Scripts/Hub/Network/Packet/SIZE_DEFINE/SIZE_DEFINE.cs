@@ -44,6 +44,7 @@ namespace NetMessage
 	    public const int MAX_ETC_COUNT = 60;
 
 	    public const int MAX_LOGINID_SIZE = 18;
+	    public const int MAX_STARID_LEN = MAX_LOGINID_SIZE - 1;	// 로그인아이디 길이, 끝의 null 제외
 	    public const int MAX_AUTH_SIZE = 32;
 	    public const int MAX_SESSIONKEY_SIZE = 64;
 	    public const int MAX_APPID_SIZE = 64;
@@ -166,6 +167,7 @@ namespace NetMessage
 		public const int MAX_GUILD_MEMBER = 100;				// 길드 최대 사람수
 		public const int MAX_GUILDLIST_COUNT = 10;				// 길드 리스트 노출 수
 		public const int MAX_GUILD_MESSAGE_TEXT_SIZE = 100;		// 길드원 쪽지 길이
+		public const int MAX_GUILD_NOTICE_SIZE = 100;			// 길드 공지 길이 (GUILD_NOTICE)
 
 		public const int MAX_GUILD_MESSAGE_BOARD_SIZE = 200;	// 길드 게시판
 		public const int MAX_GUILD_MESSAGE_PAGE_COUNT = 10;		// 길드 쪽지/게시판

@@ -1,8 +1,6 @@
 using System;
 using System.Timers;
 using Interface;
-using DATABASE;
-using CommandSystem;
 
 #pragma warning disable 0219
 #pragma warning disable 0414
@@ -52,9 +50,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -75,8 +73,8 @@ namespace NetMessage
 	{
 		public sGAME_ANS_GUILD_EMBLEM_LIST(AsyncSocketErrorEventHandler handler)
 		{
-			emblemList = new sbyte[(int)GUILD_LIMIT_SIZE.SIZE_MAX_GUILD_EMBLEM];
-			Array.Clear(emblemList, 0, (int)GUILD_LIMIT_SIZE.SIZE_MAX_GUILD_EMBLEM);
+			emblemList = new sbyte[(int)SIZE_DEFINE.MAX_GUILD_EMBLEM_BINARY_SIZE];
+			Array.Clear(emblemList, 0, (int)SIZE_DEFINE.MAX_GUILD_EMBLEM_BINARY_SIZE);
 			OnError += handler;
 		}
 
@@ -93,7 +91,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToByte(ref stream, ref i, ref ack);
 				CONVERT_DATA.StreamToUShort(ref stream, ref i, ref err);
 				CONVERT_DATA.StreamToInt(ref stream, ref i, ref guildUniqueId);
-				CONVERT_DATA.StreamToMultiSByte(ref stream, ref i, ref emblemList, (int)GUILD_LIMIT_SIZE.SIZE_MAX_GUILD_EMBLEM);
+				CONVERT_DATA.StreamToMultiSByte(ref stream, ref i, ref emblemList, (int)SIZE_DEFINE.MAX_GUILD_EMBLEM_BINARY_SIZE);
 			}
 			catch(Exception e)
 			{
@@ -117,9 +115,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -178,9 +176,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
@@ -236,9 +234,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
@@ -296,9 +294,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -359,9 +357,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -423,9 +421,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -486,9 +484,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.LongToStream(ref stream, ref i, friendUId);
@@ -547,9 +545,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
@@ -569,8 +567,8 @@ namespace NetMessage
 	{
 		public sGAME_ANS_WORLDRANK_LAST_WEEK_WINNER(AsyncSocketErrorEventHandler handler)
 		{
-			worldRankLastWeekWinner = new WORLDRANK_RANK[(int)WORLDRANK_STATIC.MAX_WORLDRANK_WINNUM];
-			for(int i=0; i<(int)WORLDRANK_STATIC.MAX_WORLDRANK_WINNUM; i++)
+			worldRankLastWeekWinner = new WORLDRANK_RANK[(int)SIZE_DEFINE.MAX_WORLDRANK_LAST_WEEK_WINNER_COUNT];
+			for(int i=0; i<(int)SIZE_DEFINE.MAX_WORLDRANK_LAST_WEEK_WINNER_COUNT; i++)
 				worldRankLastWeekWinner[i] = new WORLDRANK_RANK();
 			OnError += handler;
 		}
@@ -586,7 +584,7 @@ namespace NetMessage
 			{ 
 				CONVERT_DATA.StreamToByte(ref stream, ref i, ref ack);
 				CONVERT_DATA.StreamToUShort(ref stream, ref i, ref err);
-				for(int tempCnt1=0; tempCnt1<(int)WORLDRANK_STATIC.MAX_WORLDRANK_WINNUM; tempCnt1++)
+				for(int tempCnt1=0; tempCnt1<(int)SIZE_DEFINE.MAX_WORLDRANK_LAST_WEEK_WINNER_COUNT; tempCnt1++)
 					worldRankLastWeekWinner[tempCnt1].ParseByteStream(ref stream, ref i);
 			}
 			catch(Exception e)
@@ -610,9 +608,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -674,13 +672,13 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
-				CONVERT_DATA.CharToStream(ref stream, ref i, noticeText, (int)MAX_COUNT.MAX_GUILD_NOTICE_LENGTH);
+				CONVERT_DATA.CharToStream(ref stream, ref i, noticeText, (int)SIZE_DEFINE.MAX_GUILD_NOTICE_SIZE);
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
 				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_NOTICE_UPDATE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
@@ -739,9 +737,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -763,8 +761,8 @@ namespace NetMessage
 	{
 		public sGAME_ANS_GUILD_MESSAGE_INFO(AsyncSocketErrorEventHandler handler)
 		{
-			guildMessage = new GUILD_MESSAGE[(int)MAX_NUMBER.MAX_GUILD_MESSAGE_LIST_COUNT];
-			for(int i=0; i<(int)MAX_NUMBER.MAX_GUILD_MESSAGE_LIST_COUNT; i++)
+			guildMessage = new GUILD_MESSAGE[(int)SIZE_DEFINE.MAX_GUILD_MESSAGE_PAGE_COUNT];
+			for(int i=0; i<(int)SIZE_DEFINE.MAX_GUILD_MESSAGE_PAGE_COUNT; i++)
 				guildMessage[i] = new GUILD_MESSAGE();
 			OnError += handler;
 		}
@@ -784,7 +782,7 @@ namespace NetMessage
 				CONVERT_DATA.StreamToUShort(ref stream, ref i, ref err);
 				CONVERT_DATA.StreamToInt(ref stream, ref i, ref guildUniqueId);
 				CONVERT_DATA.StreamToInt(ref stream, ref i, ref totalMessageCount);
-				for(int tempCnt1=0; tempCnt1<(int)MAX_NUMBER.MAX_GUILD_MESSAGE_LIST_COUNT; tempCnt1++)
+				for(int tempCnt1=0; tempCnt1<(int)SIZE_DEFINE.MAX_GUILD_MESSAGE_PAGE_COUNT; tempCnt1++)
 					guildMessage[tempCnt1].ParseByteStream(ref stream, ref i);
 			}
 			catch(Exception e)
@@ -809,13 +807,13 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
-				CONVERT_DATA.CharToStream(ref stream, ref i, messageText, (int)MAX_COUNT.MAX_GUILD_MESSAGE_LENGTH);
+				CONVERT_DATA.CharToStream(ref stream, ref i, messageText, (int)SIZE_DEFINE.MAX_GUILD_MESSAGE_TEXT_SIZE);
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
 				                 (int)eSERVER_GAME_REQ.GAME_REQ_GUILD_MESSAGE_UPDATE, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
@@ -869,9 +867,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.IntToStream(ref stream, ref i, guildUniqueId);
@@ -930,9 +928,9 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
@@ -982,10 +980,10 @@ namespace NetMessage
 	{
 		public sGAME_REQ_ITEM_SKILL_UP(AsyncSocketErrorEventHandler handler)
 		{
-			materialItemType = new sbyte[(int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM];
-			Array.Clear(materialItemType, 0, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
-			materialInvenIndex = new sbyte[(int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM];
-			Array.Clear(materialInvenIndex, 0, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
+			materialItemType = new sbyte[(int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT];
+			Array.Clear(materialItemType, 0, (int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT);
+			materialInvenIndex = new sbyte[(int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT];
+			Array.Clear(materialInvenIndex, 0, (int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT);
 			OnError += handler;
 		}
 
@@ -996,15 +994,15 @@ namespace NetMessage
 
 		public void MakeByteStream(CClient client)
 		{
-			byte[] stream = new byte[(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA];
+			byte[] stream = new byte[(int)SIZE_DEFINE.MAX_PACKET_SIZE];
 			int i = 0; 
-			Array.Clear(stream,0,(int)TCPMSG_SIZE.SIZE_TCPMSG_DATA);
+			Array.Clear(stream,0,(int)SIZE_DEFINE.MAX_PACKET_SIZE);
 			try
 			{ 
 				CONVERT_DATA.SByteToStream(ref stream, ref i, baseItemType);
 				CONVERT_DATA.SByteToStream(ref stream, ref i, baseInvenIndex);
-				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialItemType, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
-				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialInvenIndex, (int)MAX_COUNT.MAX_SABOTEUR_MATERIAL_ITEM);
+				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialItemType, (int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT);
+				CONVERT_DATA.MultiSByteToStream(ref stream, ref i, materialInvenIndex, (int)SIZE_DEFINE.MAX_ITEMSKILLUP_MAT_COUNT);
 				if (!client.Send((int)eSERVER_TYPE.SERVER_GAME,i,
 				                 (int)eSERVER_GAME_REQ.GAME_REQ_ITEM_SKILL_UP, stream))
 					throw new Exception(CONVERT_DATA.STR_MAKEBYTESTREAM_ERROR);
