@@ -87,6 +87,13 @@ namespace Interface
 			Socket socket = Interlocked.Exchange(ref m_Socket, null);
 			if (socket == null)
 				return;
+			try
+			{
+				socket.Shutdown(SocketShutdown.Both);
+			}
+			catch (SocketException)
+			{
+			}
 			socket.Close();
 			if (OnClose != null)
 				OnClose(this, new AsyncSocketConnectionEventArgs(m_Host, m_Port));
