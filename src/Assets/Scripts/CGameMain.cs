@@ -20,8 +20,34 @@ public class CGameMain : MonoBehaviour
 		typeof(eSERVER_CHAT_ANS), typeof(eSERVER_CHAT_NOT), typeof(eSERVER_CDN_ANS)
 	};
 
+	// the game-data tables, each through its own loader
 	public void Awake()
 	{
+		LoadTable("ShotScript", () => CShotScript.Instance);
+		LoadTable("SHOTDATA/c1h1", () => { CShotDataScript.Instance.InitHole(1, 1, 1, 1); return CShotDataScript.Instance; });
+		LoadTable("SkillScript", () => CSkillInfo.Instance);
+		LoadTable("StatData", () => CStatData.Instance);
+		LoadTable("GaugeInfo", () => CGaugeData.Instance);
+		LoadTable("MatchingScript", () => CMatchingScript.Instance);
+		LoadTable("RewardData", () => CRewardData.Instance);
+		LoadTable("FuntionScript", () => CFunctionScript.Instance);
+		LoadTable("VipScript", () => CVipScript.Instance);
+		LoadTable("ModelList", () => DeviceModelMgr.Instance);
+		LoadTable("VersusRewardData", () => PVPStreakInfoManager.Instance.Parse());
+		LoadTable("AITimePatern", () => NpcShotPaternManager.Instance.Parse("GAMEDATA/AITimePatern"));
+		LoadTable("LocalText", () => LocalizedMgr.Instance);
+	}
+
+	private static void LoadTable(string name, Func<object> load)
+	{
+		try
+		{
+			load();
+		}
+		catch (Exception e)
+		{
+			Debug.LogError("game data " + name + " failed to load: " + e);
+		}
 	}
 
 	public void Start()

@@ -521,5 +521,46 @@ namespace gs
 		FT_GLASS,		//! 안경(Face)
 		FT_COUNT
 	};
+
+	// 게이지 판정: COOL 구간의 위쪽 반이 GREAT, 아래쪽 반이 MISS
+	public enum PERFECTLEVEL
+	{
+		PL_PERFECT = 0,
+		PL_GREAT,
+		PL_MISS,
+		PL_OK,
+		PL_BAD,
+	};
+
+	// 매칭 보상 단계 (MatchingRewardScript의 Step1_ ~ Step3_)
+	public enum eMATCHING_REWARD
+	{
+		MAX = 3
+	};
+
+	public enum eMATCHING_ROOM_TYPE
+	{
+		VS = 0,
+		VS2,
+		MAX
+	};
+
+	public enum eMATCHING_HOLE_TYPE
+	{
+		_9HOLE = 0,
+		_18HOLE,
+		_27HOLE,
+		MAX
+	};
+
+	public enum eMATCHING_TEE_TYPE
+	{
+		BLACK = 0,
+		BLUE,
+		WHITE,
+		RED,
+		YELLOW,
+		MAX
+	};
 	#endregion
 }

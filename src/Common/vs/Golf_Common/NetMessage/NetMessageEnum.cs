@@ -655,6 +655,15 @@ namespace NetMessage
         ABT_MAX
     }
 
+    // 능력치 배열의 인덱스 (eABILITY_TYPE)
+    public enum AB
+    {
+        POWER = eABILITY_TYPE.ABT_POWER,
+        CONTROL = eABILITY_TYPE.ABT_CONTROL,
+        IMPACT = eABILITY_TYPE.ABT_IMPACT,
+        STAMINA = eABILITY_TYPE.ABT_SPIRIT,
+    }
+
     public enum eCHAR_NUMBER
     {
         NONE_CHAR = 0,

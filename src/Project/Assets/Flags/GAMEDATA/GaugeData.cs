@@ -45,10 +45,10 @@ public class CGaugeData
         {gs.CLUBTYPE.CT_MP, "17"},
         {gs.CLUBTYPE.CT_SP, "18"},
     };
-    public float[] fNiceZoneTime = new float [(int)gs.GAUGEFACTORTYPE.GF_MAX];
-    public float[,] fImpactZoneMaxDistPercent = new float[(int)gs.PERFECTLEVEL.PL_BAD + 1, (int)gs.GAUGEFACTORTYPE.GF_MAX];
-    public float[,] fImpactZoneMinDistPercent = new float [(int)gs.PERFECTLEVEL.PL_BAD + 1, (int)gs.GAUGEFACTORTYPE.GF_MAX];
-    public float[,] fNiceZoneTimeClubFactor = new float[(int)gs.GAUGEFACTORTYPE.GF_MAX, (int)gs.CLUBTYPE.CT_NUM];
+    public float[] fNiceZoneTime = new float [(int)gs.GAUGEFACTORTYPE.GF_COUNT];
+    public float[,] fImpactZoneMaxDistPercent = new float[(int)gs.PERFECTLEVEL.PL_BAD + 1, (int)gs.GAUGEFACTORTYPE.GF_COUNT];
+    public float[,] fImpactZoneMinDistPercent = new float [(int)gs.PERFECTLEVEL.PL_BAD + 1, (int)gs.GAUGEFACTORTYPE.GF_COUNT];
+    public float[,] fNiceZoneTimeClubFactor = new float[(int)gs.GAUGEFACTORTYPE.GF_COUNT, (int)gs.CLUBTYPE.CT_COUNT];
 
     private static CGaugeData s_Instance = null;
     //----------------------------------------------------------------------------------
@@ -88,7 +88,7 @@ public class CGaugeData
                 fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMax"].Value);
                 fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMin"].Value);
 
-                for (int i = 0; i < (int)gs.CLUBTYPE.CT_NUM; ++i)
+                for (int i = 0; i < (int)gs.CLUBTYPE.CT_COUNT; ++i)
                 {
                     fNiceZoneTimeClubFactor[IDX, i] = float.Parse(node.Attributes["Cool" + CLUBTYPEPARSER[(gs.CLUBTYPE)i]].Value);
                 }

@@ -91,7 +91,7 @@ public class CRewardData
                 string courseindexstr = node.Attributes["COURSE_INDEX"].Value;
                 if (Int32.TryParse(courseindexstr, out courseindex))
                 {
-                    for (int i = 0; i < (int)gs.GPSHOTRESULTTYPE.MAX; ++i)
+                    for (int i = 0; i < (int)gs.GPSHOTRESULTTYPE.GPSHOTRESULTTYPECOUNT; ++i)
                     {
                         gs.GPSHOTRESULTTYPE GPType = (gs.GPSHOTRESULTTYPE)i;
                         string GPTypeStr = string.Empty;
@@ -102,7 +102,7 @@ public class CRewardData
                             {
                                 if (m_GPShotResultInfo.ContainsKey(courseindex) == false)
                                 {
-                                    m_GPShotResultInfo.Add(courseindex, new float[(int)gs.GPSHOTRESULTTYPE.MAX]);
+                                    m_GPShotResultInfo.Add(courseindex, new float[(int)gs.GPSHOTRESULTTYPE.GPSHOTRESULTTYPECOUNT]);
                                 }
                                 GPPointStr = node.Attributes[GPTypeStr].Value;
                                 m_GPShotResultInfo[courseindex][(int)GPType] = float.Parse(GPPointStr);
@@ -134,7 +134,7 @@ public class CRewardData
     }
     public float GetGPShotResultPoint(int courseindex, gs.GPSHOTRESULTTYPE gpshotresulttype)
     {
-        if (m_GPShotResultInfo.ContainsKey(courseindex) && gpshotresulttype < gs.GPSHOTRESULTTYPE.MAX)
+        if (m_GPShotResultInfo.ContainsKey(courseindex) && gpshotresulttype < gs.GPSHOTRESULTTYPE.GPSHOTRESULTTYPECOUNT)
         {
             return m_GPShotResultInfo[courseindex][(int)gpshotresulttype];
         }

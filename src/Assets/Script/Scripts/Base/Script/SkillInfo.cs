@@ -177,7 +177,7 @@ public class CSkillInfo
 			//attackAngle
 			cSkillLevel.m_fAddedAttackAngle = float.Parse(Node.Attributes["yAngle"].Value);
 			//Spin Before, After Collision
-			cSkillLevel.m_fSpinBeforeCollision = float.Parse( Node.Attributes["ollisionSpinBefore"].Value );
+			cSkillLevel.m_fSpinBeforeCollision = float.Parse( Node.Attributes["collisionSpinBefore"].Value );
 			cSkillLevel.m_fSpinAfterCollision = float.Parse( Node.Attributes["collisionSpinAfter"].Value );
 			//Wind
 			cSkillLevel.m_fWindPercent = float.Parse(Node.Attributes["windEffect"].Value);

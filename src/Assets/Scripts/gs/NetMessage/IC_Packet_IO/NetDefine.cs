@@ -5,6 +5,7 @@ namespace gs
 		FRIEND_PLAFORM_TYPE_HIVE = 0,					// HIVE
 		FRIEND_PLAFORM_TYPE_FACEBOOK = 1,				// Facebook 같은 Plaform
 		FRIEND_PLAFORM_TYPE_MAX = 2,
+		FRIEND_PLAFORM_TYPE_PARSE = 3,				// Parse
 	};
 
     public enum eBENEFIT_CONFIRM_TYPE

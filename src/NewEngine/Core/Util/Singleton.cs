@@ -1,0 +1,15 @@
+// a class with one instance, created on first use
+public class Singleton<T> where T : new()
+{
+	private static T s_Instance;
+
+	public static T Instance
+	{
+		get
+		{
+			if (s_Instance == null)
+				s_Instance = new T();
+			return s_Instance;
+		}
+	}
+}
