@@ -235,6 +235,23 @@ namespace GolfStar.Tests
 			Assert.Equal((12, 102), (shop._nTournamentIndex, shop._nBestShopId));
 			Assert.Equal(new List<int> { 101, 102 }, shop._listClubShopId);
 			Assert.Equal(new List<int> { 0 }, shop._listExceptionPinItemId);
+
+			XmlDocument community = new XmlDocument();
+			community.LoadXml("<Set>"
+				+ "<Reward ACTIVE=\"true\" Invite_Count=\"5\" SNS_Type=\"facebook\" Coordinate_Count=\"10,20\" Size_Count=\"1.5\" Color_Count=\"255,0,0\" Reward_Type=\"Coin\" Reward_Value=\"COIN\" Reward_Count=\"3\" Coordinate_Reward=\"30,40\" Size_Reward=\"2\" Color_Reward=\"0,0,255,128\" />"
+				+ "<Reward ACTIVE=\"false\" Invite_Count=\"10\" SNS_Type=\"parse\" Coordinate_Count=\"1,2\" Size_Count=\"1\" Color_Count=\"red\" Reward_Type=\"star\" Reward_Value=\"STAR\" Reward_Count=\"1\" Coordinate_Reward=\"3,4\" Size_Reward=\"1\" Color_Reward=\"\" />"
+				+ "</Set>");
+			CommunityData data = new CommunityData();
+			Assert.True(data.Parse(community.DocumentElement.ChildNodes));
+			CommunityData.sRewardContainer facebook = Assert.Single(data.FBRewards);
+			Assert.Equal((true, 5, gs.eREWARD_TYPE.REWARD_COIN, 3), (facebook.bActive, facebook.nInviteCount, facebook.eRewardType, facebook.nRewardCount));
+			Assert.Equal((1f, 0f, 0f, 1f), (facebook.colorInvite.r, facebook.colorInvite.g, facebook.colorInvite.b, facebook.colorInvite.a));
+			Assert.Equal(128 / 255f, facebook.colorReward.a);
+			Assert.Equal(30f, facebook.vRewardCountPos.x);
+			CommunityData.sRewardContainer parse = Assert.Single(data.Rewards);
+			Assert.Equal(gs.eREWARD_TYPE.REWARD_SP, parse.eRewardType);
+			Assert.Equal(1f, parse.colorInvite.g);
+			Assert.False(data.Parse(new XmlDocument().ChildNodes));
 		}
 	}
 }
