@@ -21,14 +21,6 @@ namespace UnityEngine
 
 	public enum iPhoneKeyboardType
 	{
-		Default,
-		ASCIICapable,
-		NumbersAndPunctuation,
-		URL,
-		NumberPad,
-		PhonePad,
-		NamePhonePad,
-		EmailAddress
 	}
 
 	public static class Debug
@@ -52,23 +44,10 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public static float Min(float a, float b) { return a < b ? a : b; }
-		public static int Min(int a, int b) { return a < b ? a : b; }
-		public static float Max(float a, float b) { return a > b ? a : b; }
 		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Round(float f) { return (float)Math.Round(f); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
-	}
-
-	public static class Random
-	{
-		private static System.Random s_Random = new System.Random();
-
-		// max is exclusive, as in the engine's int overload
-		public static int Range(int min, int max)
-		{
-			return max <= min ? min : s_Random.Next(min, max);
-		}
 	}
 
 	public struct Vector2
