@@ -971,29 +971,9 @@ namespace NetMessage
         }
     }
 
-    // 길드전 경기창의 상대 길드원 정보
-    public class GUILDWAR_OPPONENT_FIGHT_INFO
+    // 길드전 경기창의 상대 길드원 정보 (우리 길드원 정보와 같은 구조)
+    public class GUILDWAR_OPPONENT_FIGHT_INFO : GUILDWAR_MY_MEMBER_INFO
     {
-        public long hubUniqueId;
-        public char[] loginId;
-        public byte grade;
-        public byte level;
-        public int star;
-
-        public GUILDWAR_OPPONENT_FIGHT_INFO()
-        {
-            loginId = new char[18];
-            System.Array.Clear(loginId, 0, 18);
-        }
-
-        public void ParseByteStream(ref byte[] stream, ref int pos)
-        {
-            CONVERT_DATA.StreamToLong(ref stream, ref pos, ref hubUniqueId);
-            CONVERT_DATA.StreamToChar(ref stream, ref pos, ref loginId, 18);
-            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref grade);
-            CONVERT_DATA.StreamToByte(ref stream, ref pos, ref level);
-            CONVERT_DATA.StreamToInt(ref stream, ref pos, ref star);
-        }
     }
 
     // 길드전 개인전 결과
