@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 using NetMessage;
 
 public class CStatData 
@@ -58,18 +59,18 @@ public class CStatData
 	        {
 	            XmlElement element = Node as XmlElement;
 				
-				if( !float.TryParse( element.GetAttribute( "InitDist" ), out fInitDist ) ) break;
-				if( !float.TryParse( element.GetAttribute( "PerStat" ), out fPerStat ) ) break;
-				if( !float.TryParse( element.GetAttribute( "PerLevel" ), out fPerLevel ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty1" ), out fPenalty1 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty2" ), out fPenalty2 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty3" ), out fPenalty3 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty4" ), out fPenalty4 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty5" ), out fPenalty5 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty6" ), out fPenalty6 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Penalty7" ), out fPenalty7 ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Stamina_Fact" ), out fStamina_Factor ) ) break;
-				if( !float.TryParse( element.GetAttribute( "Stamina_Needs" ), out fStamina_Needs ) ) break;
+				if( !float.TryParse( element.GetAttribute( "InitDist" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fInitDist ) ) break;
+				if( !float.TryParse( element.GetAttribute( "PerStat" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPerStat ) ) break;
+				if( !float.TryParse( element.GetAttribute( "PerLevel" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPerLevel ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty1" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty1 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty2" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty2 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty3" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty3 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty4" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty4 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty5" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty5 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty6" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty6 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Penalty7" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fPenalty7 ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Stamina_Fact" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fStamina_Factor ) ) break;
+				if( !float.TryParse( element.GetAttribute( "Stamina_Needs" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out fStamina_Needs ) ) break;
 			}
 		}catch (System.Exception ex)
 		{
