@@ -55,14 +55,19 @@ public class CFunctionScript
                 float.TryParse(kFunctionEntity.m_sValue, out kFunctionEntity.m_fValue);
                 if (!int.TryParse(kParent.GetAttribute("Min_LV"), out kFunctionEntity.m_nMinLV))
                 {
-                    return false;
+                    Singleton<LogManager>.Instance.LogError("CFunctionScript invalid Min_LV : " + kFunctionEntity.m_tUIProvision);
+                    continue;
                 }
                 if (!int.TryParse(kParent.GetAttribute("Max_LV"), out kFunctionEntity.m_nMaxLV))
                 {
-                    return false;
+                    Singleton<LogManager>.Instance.LogError("CFunctionScript invalid Max_LV : " + kFunctionEntity.m_tUIProvision);
+                    continue;
                 }
                 System.DateTime.TryParse(kParent.GetAttribute("StartTime"), out kFunctionEntity.m_kStartTime);
-                System.DateTime.TryParse(kParent.GetAttribute("EndTime"), out kFunctionEntity.m_kEndTime);
+                if (!System.DateTime.TryParse(kParent.GetAttribute("EndTime"), out kFunctionEntity.m_kEndTime))
+                {
+                    kFunctionEntity.m_kEndTime = System.DateTime.MaxValue;
+                }
 
                 if (!m_CFunctionSetData.ContainsKey(kFunctionEntity.m_tUIProvision))
                 {
