@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Collections.Generic;
+using System.Globalization;
 
 public class CGaugeData
 {
@@ -76,21 +77,21 @@ public class CGaugeData
             {
                 int IDX = (int)GAUGEFACTORTYPEPARSER[node.Attributes["GaugeState"].Value];
 
-                fNiceZoneTime[IDX] = float.Parse(node.Attributes["CoolTime"].Value);
-                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX] = float.Parse(node.Attributes["CoolMax"].Value);
+                fNiceZoneTime[IDX] = float.Parse(node.Attributes["CoolTime"].Value, CultureInfo.InvariantCulture);
+                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX] = float.Parse(node.Attributes["CoolMax"].Value, CultureInfo.InvariantCulture);
                 fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_PERFECT, IDX] = fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX];
                 fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_PERFECT, IDX] = fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX];
-                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_MISS, IDX] = float.Parse(node.Attributes["CoolMin"].Value);
+                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_MISS, IDX] = float.Parse(node.Attributes["CoolMin"].Value, CultureInfo.InvariantCulture);
                 fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX] = (fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX] + fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_MISS, IDX]) * 0.5f;
                 fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_MISS, IDX] = (fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_GREAT, IDX] + fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_MISS, IDX]) * 0.5f;
-                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_OK, IDX] = float.Parse(node.Attributes["OkMax"].Value);
-                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_OK, IDX] = float.Parse(node.Attributes["OkMin"].Value);
-                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMax"].Value);
-                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMin"].Value);
+                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_OK, IDX] = float.Parse(node.Attributes["OkMax"].Value, CultureInfo.InvariantCulture);
+                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_OK, IDX] = float.Parse(node.Attributes["OkMin"].Value, CultureInfo.InvariantCulture);
+                fImpactZoneMaxDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMax"].Value, CultureInfo.InvariantCulture);
+                fImpactZoneMinDistPercent[(int)gs.PERFECTLEVEL.PL_BAD, IDX] = float.Parse(node.Attributes["MissMin"].Value, CultureInfo.InvariantCulture);
 
                 for (int i = 0; i < (int)gs.CLUBTYPE.CT_COUNT; ++i)
                 {
-                    fNiceZoneTimeClubFactor[IDX, i] = float.Parse(node.Attributes["Cool" + CLUBTYPEPARSER[(gs.CLUBTYPE)i]].Value);
+                    fNiceZoneTimeClubFactor[IDX, i] = float.Parse(node.Attributes["Cool" + CLUBTYPEPARSER[(gs.CLUBTYPE)i]].Value, CultureInfo.InvariantCulture);
                 }
             }
         }
