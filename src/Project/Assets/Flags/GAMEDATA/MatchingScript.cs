@@ -143,7 +143,7 @@ public class CMatchingScript : Singleton<CMatchingScript>
                 stMatchingData.m_bActiveTee[(int)gs.eMATCHING_TEE_TYPE.WHITE] = true;
                 stMatchingData.m_bActiveTee[(int)gs.eMATCHING_TEE_TYPE.RED] = true;
                 stMatchingData.m_bActiveTee[(int)gs.eMATCHING_TEE_TYPE.YELLOW] = true;
-                if (strMatchingTee != "ALL")
+                if (strMatchingTee != "ALL" && !stMatchingData.m_bAutoTee)
                 {
                     foreach (string strType in strTeeTypes)
                     {
