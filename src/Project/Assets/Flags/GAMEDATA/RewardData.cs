@@ -105,7 +105,7 @@ public class CRewardData
                                     m_GPShotResultInfo.Add(courseindex, new float[(int)gs.GPSHOTRESULTTYPE.GPSHOTRESULTTYPECOUNT]);
                                 }
                                 GPPointStr = node.Attributes[GPTypeStr].Value;
-                                m_GPShotResultInfo[courseindex][(int)GPType] = float.Parse(GPPointStr);
+                                m_GPShotResultInfo[courseindex][(int)GPType] = float.Parse(GPPointStr, System.Globalization.CultureInfo.InvariantCulture);
                             }
                             catch (Exception)
                             {
