@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using System.Xml;
+using System.Globalization;
 using gs;
 
 public partial class CommunityData
@@ -92,7 +93,7 @@ public partial class CommunityData
             int.TryParse(sPos[0], out nPos0);
             int.TryParse(sPos[1], out nPos1);
             data.vInviteCountPos = new Vector2(nPos0, nPos1);
-            float.TryParse(ele.GetAttribute("Size_Count"), out data.fInviteCountSize);
+            float.TryParse(ele.GetAttribute("Size_Count"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out data.fInviteCountSize);
             ColorTryParse(ele, "Color_Count", out data.colorInvite);
             data.eRewardType = GetRewardType(ele.GetAttribute("Reward_Type"));
             data.sRewardValue = ele.GetAttribute("Reward_Value");
@@ -101,7 +102,7 @@ public partial class CommunityData
             int.TryParse(sPos[0], out nPos0);
             int.TryParse(sPos[1], out nPos1);
             data.vRewardCountPos = new Vector2(nPos0, nPos1);
-            float.TryParse(ele.GetAttribute("Size_Reward"), out data.fRewardCountSize);
+            float.TryParse(ele.GetAttribute("Size_Reward"), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out data.fRewardCountSize);
             ColorTryParse(ele, "Color_Reward", out data.colorReward);
 
             if ( data.ePlatform == gs.eFRIEND_PLAFORM_TYPE.FRIEND_PLAFORM_TYPE_FACEBOOK )

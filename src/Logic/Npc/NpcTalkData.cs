@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 
 public class NpcTalkData {
 
@@ -59,8 +60,8 @@ public class NpcTalkData {
 		{
 			string strHoleDistance = xn.Attributes[ "Hole_Distance" ].Value;
 		    string[] strHoleDist = strHoleDistance.Split( ',' );
-		    _holeDistMin = float.Parse( strHoleDist[ 0 ] );
-		    _holeDistMax = float.Parse( strHoleDist[ 1 ] );
+		    _holeDistMin = float.Parse( strHoleDist[ 0 ], CultureInfo.InvariantCulture );
+		    _holeDistMax = float.Parse( strHoleDist[ 1 ], CultureInfo.InvariantCulture );
 		}
 		else
 		{

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Xml;
+using System.Globalization;
 
 public class PaymentLimitData {
 
@@ -33,7 +34,7 @@ public class PaymentLimitData {
 	{
 		XmlElement xe = (xn as XmlElement);		
 
-		float.TryParse( xe.GetAttribute("Cash_Value") , out mCashValue );
+		float.TryParse( xe.GetAttribute("Cash_Value") , NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out mCashValue );
 
 		string cashType = xe.GetAttribute("Cash_Type");
 

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 
 public class CFunctionSetEntity
 {
@@ -52,7 +53,7 @@ public class CFunctionScript
                 kFunctionEntity.m_bActive = gs.XMLUtil.ParseBool(kParent.GetAttribute("Active"));
                 kFunctionEntity.m_tUIProvision = kParent.GetAttribute("Ui_Provision");
                 kFunctionEntity.m_sValue = kParent.GetAttribute("Value");
-                float.TryParse(kFunctionEntity.m_sValue, out kFunctionEntity.m_fValue);
+                float.TryParse(kFunctionEntity.m_sValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out kFunctionEntity.m_fValue);
                 if (!int.TryParse(kParent.GetAttribute("Min_LV"), out kFunctionEntity.m_nMinLV))
                 {
                     Singleton<LogManager>.Instance.LogError("CFunctionScript invalid Min_LV : " + kFunctionEntity.m_tUIProvision);

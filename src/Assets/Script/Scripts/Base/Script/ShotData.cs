@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 
 public class CShotDataShotEntity
 {
@@ -135,8 +136,8 @@ public class CShotDataScript
 					continue;
 				
 				int shotindex = int.Parse( element.GetAttribute( "shot" ) );
-				float x = float.Parse( element.GetAttribute( "x" ) );
-				float z = float.Parse( element.GetAttribute( "z" ) );
+				float x = float.Parse( element.GetAttribute( "x" ), CultureInfo.InvariantCulture );
+				float z = float.Parse( element.GetAttribute( "z" ), CultureInfo.InvariantCulture );
 				if( shotindex == 1 && listShotData.Count > 0 ) // 1부터 시작 1개 이상 완료된다.
 				{
 					AddShotData( teeindex, listShotData );

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System;
 using System.Xml;
+using System.Globalization;
 using System.Collections.Generic;
 
 public class CShotSetEntity
@@ -56,10 +57,10 @@ public class CShotScript
 	            XmlElement element = Node as XmlElement;
 				if( element == null ) continue;
 				
-				if( !float.TryParse( element.GetAttribute( "PerfectShot" ), out m_CShotSetData.m_fPerfectShot ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "NiceGoodShot" ), out m_CShotSetData.m_fNiceGoodShot ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "Circle" ), out m_CShotSetData.m_fCircle ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "NormalShot_Angle" ), out m_CShotSetData.m_fNormalShot_Angle ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "PerfectShot" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotSetData.m_fPerfectShot ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "NiceGoodShot" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotSetData.m_fNiceGoodShot ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "Circle" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotSetData.m_fCircle ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "NormalShot_Angle" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotSetData.m_fNormalShot_Angle ) ) return false;
 			}
 		}catch (System.Exception ex)
 		{
@@ -76,9 +77,9 @@ public class CShotScript
 				
 				if( !int.TryParse( element.GetAttribute( "C_P_Plus_Max" ), out m_CShotControlSetData.m_nCPPlusMax ) ) return false;
 				if( !int.TryParse( element.GetAttribute( "C_P_Minus_Max" ), out m_CShotControlSetData.m_nCPMinusMax ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "C_P_Plus_1" ), out m_CShotControlSetData.m_fCPPlus1 ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "C_P_Plus_2" ), out m_CShotControlSetData.m_fCPPlus2 ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "C_P_Minus" ), out m_CShotControlSetData.m_fCPMinus ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "C_P_Plus_1" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotControlSetData.m_fCPPlus1 ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "C_P_Plus_2" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotControlSetData.m_fCPPlus2 ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "C_P_Minus" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out m_CShotControlSetData.m_fCPMinus ) ) return false;
 			}
 		}catch (System.Exception ex)
 		{
@@ -95,8 +96,8 @@ public class CShotScript
 				
 				CNormalShotSetEntity CEntity = new CNormalShotSetEntity();
 				if( !int.TryParse( element.GetAttribute( "Level_Index" ), out CEntity.m_nLevelIndex ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "Probability" ), out CEntity.m_fProbability ) ) return false;
-				if( !float.TryParse( element.GetAttribute( "Range" ), out CEntity.m_fRange ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "Probability" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out CEntity.m_fProbability ) ) return false;
+				if( !float.TryParse( element.GetAttribute( "Range" ), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out CEntity.m_fRange ) ) return false;
 				if( !m_CNormalShotSetData.ContainsKey( CEntity.m_nLevelIndex ) )
 				{
 					m_CNormalShotSetData.Add( CEntity.m_nLevelIndex, CEntity );

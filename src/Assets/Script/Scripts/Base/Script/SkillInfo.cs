@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Xml;
+using System.Globalization;
 using gs;
 using NetMessage;
 
@@ -162,7 +163,7 @@ public class CSkillInfo
 			cSkillLevel.m_nReqLevel = int.Parse(Node.Attributes["User_Level"].Value);
 			cSkill.m_bPassive = XMLUtil.ParseBool( Node.Attributes["Passive"].Value );
 			//Distance Factor
-			cSkillLevel.m_fAddedDistancePercent = float.Parse(Node.Attributes["addDistance"].Value);
+			cSkillLevel.m_fAddedDistancePercent = float.Parse(Node.Attributes["addDistance"].Value, CultureInfo.InvariantCulture);
 			//AbilityData
 			cSkillLevel.m_nAddedStat[0] = int.Parse(Node.Attributes["addPower"].Value);
 			cSkillLevel.m_nAddedStat[1] = int.Parse(Node.Attributes["addControl"].Value);
@@ -172,18 +173,18 @@ public class CSkillInfo
 			cSkillLevel.m_sSkillDescSideSpin = Node.Attributes["Side_Desc"].Value;
 			cSkillLevel.m_sSkillDescTopSpin = Node.Attributes["Top_Desc"].Value;
 			//Club Angle
-			cSkillLevel.m_fAddedClubAngle = float.Parse(Node.Attributes["plusLoftAngle"].Value) - float.Parse(Node.Attributes["minusLoftAngle"].Value);
-			cSkillLevel.m_fAddedSSpin = float.Parse(Node.Attributes["plusSpin"].Value) - float.Parse(Node.Attributes["minusSpin"].Value);
+			cSkillLevel.m_fAddedClubAngle = float.Parse(Node.Attributes["plusLoftAngle"].Value, CultureInfo.InvariantCulture) - float.Parse(Node.Attributes["minusLoftAngle"].Value, CultureInfo.InvariantCulture);
+			cSkillLevel.m_fAddedSSpin = float.Parse(Node.Attributes["plusSpin"].Value, CultureInfo.InvariantCulture) - float.Parse(Node.Attributes["minusSpin"].Value, CultureInfo.InvariantCulture);
 			//attackAngle
-			cSkillLevel.m_fAddedAttackAngle = float.Parse(Node.Attributes["yAngle"].Value);
+			cSkillLevel.m_fAddedAttackAngle = float.Parse(Node.Attributes["yAngle"].Value, CultureInfo.InvariantCulture);
 			//Spin Before, After Collision
-			cSkillLevel.m_fSpinBeforeCollision = float.Parse( Node.Attributes["collisionSpinBefore"].Value );
-			cSkillLevel.m_fSpinAfterCollision = float.Parse( Node.Attributes["collisionSpinAfter"].Value );
+			cSkillLevel.m_fSpinBeforeCollision = float.Parse( Node.Attributes["collisionSpinBefore"].Value, CultureInfo.InvariantCulture );
+			cSkillLevel.m_fSpinAfterCollision = float.Parse( Node.Attributes["collisionSpinAfter"].Value, CultureInfo.InvariantCulture );
 			//Wind
-			cSkillLevel.m_fWindPercent = float.Parse(Node.Attributes["windEffect"].Value);
+			cSkillLevel.m_fWindPercent = float.Parse(Node.Attributes["windEffect"].Value, CultureInfo.InvariantCulture);
 			// limit distance
-			cSkillLevel.m_fFixedDist = float.Parse(Node.Attributes["distLimitAbsolute"].Value);
-			cSkillLevel.m_fFixedDistPercent = float.Parse(Node.Attributes["distLimitPercent"].Value);
+			cSkillLevel.m_fFixedDist = float.Parse(Node.Attributes["distLimitAbsolute"].Value, CultureInfo.InvariantCulture);
+			cSkillLevel.m_fFixedDistPercent = float.Parse(Node.Attributes["distLimitPercent"].Value, CultureInfo.InvariantCulture);
 
 			if (cSkillLevel.m_fFixedDist > 0.0f)
 			{
@@ -198,13 +199,13 @@ public class CSkillInfo
 				cSkill.m_eSkillDistanceType = SKILLDISTANCETYPE.SKILLDISTANCETYPE_NORMAL;
 			}
 
-			cSkill.m_fRotateCharacter = float.Parse(Node.Attributes["charRotate"].Value);
+			cSkill.m_fRotateCharacter = float.Parse(Node.Attributes["charRotate"].Value, CultureInfo.InvariantCulture);
 			
 			// fail
 			cSkill.m_bCanFail = XMLUtil.ParseBool( Node.Attributes["enableFail"].Value );
-			cSkillLevel.m_fFailSpinRatio = float.Parse(Node.Attributes["failSpin"].Value);
-			cSkillLevel.m_fFailYAngle = float.Parse(Node.Attributes["failYAngle"].Value);
-			cSkillLevel.m_fFailDistRatio = float.Parse(Node.Attributes["failPower"].Value);
+			cSkillLevel.m_fFailSpinRatio = float.Parse(Node.Attributes["failSpin"].Value, CultureInfo.InvariantCulture);
+			cSkillLevel.m_fFailYAngle = float.Parse(Node.Attributes["failYAngle"].Value, CultureInfo.InvariantCulture);
+			cSkillLevel.m_fFailDistRatio = float.Parse(Node.Attributes["failPower"].Value, CultureInfo.InvariantCulture);
 							
 			// Club Lock
 			cSkillLevel.m_eAvailableFirstClub = CLUBTYPE.CT_COUNT;
