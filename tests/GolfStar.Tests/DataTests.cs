@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
 using System.Xml;
 using gs;
 using NetMessage;
@@ -147,11 +149,47 @@ namespace GolfStar.Tests
 			CFunctionScript functions = CFunctionScript.Instance;
 			Assert.Equal((false, true, false), (functions.GetActive("GUILD", 9), functions.GetActive("GUILD", 10), functions.GetActive("TOUR", 10)));
 			Assert.True(functions.GetActive("EVENT_MATCH", new DateTime(2026, 12, 10)));
+			// no end time: active from then on
+			Assert.True(functions.GetActive("GUILD", new DateTime(2026, 12, 10)));
 			Assert.False(functions.GetActive("EVENT_MATCH", new DateTime(2027, 1, 1)));
 			Assert.False(functions.GetActive("NONE", 10));
 			Assert.Equal(2.5f, functions.GetValue("EVENT_MATCH"));
 			Assert.Equal(10, functions.GetValueInt("GUILD"));
 			Assert.Equal("OFF", functions.GetValueString("TOUR"));
+		}
+
+		// a device whose locale writes decimals with a comma still reads the tables' decimal points
+		[Fact]
+		public void DecimalsUnderACommaLocale()
+		{
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				Assert.Equal(0.5f, Loaded<CStatData>("GAMEDATA/StatData").fPerStat);
+				Assert.Equal(0.25f, Loaded<CGaugeData>("GAMEDATA/GaugeInfo").fNiceZoneTime[(int)GAUGEFACTORTYPE.GF_FAIRWAY]);
+				Assert.Equal(2.5f, Loaded<CShotScript>("GAMEDATA/ShotScript").m_CShotSetData.m_fNormalShot_Angle);
+				Assert.Equal(0.9f, Loaded<CSkillInfo>("GAMEDATA/SkillScript").GetSkillLevel(SKILL.SKILL_DRAWSHOT, 1).m_fFailDistRatio);
+				Assert.Equal(2.5f, Loaded<CFunctionScript>("GAMEDATA/FuntionScript").GetValue("EVENT_MATCH"));
+				CShotDataScript shots = new CShotDataScript();
+				shots.InitHole(1, 1, 1, 1);
+				Assert.Equal(365.5f, shots.GetShotData(1, 2, 0, 1).m_fTargetZ);
+				PaymentLimitData payment = new PaymentLimitData();
+				payment.Parse(GameData.Row("<Limit Cash_Value=\"99.5\" Cash_Type=\"dollar\" />"));
+				Assert.Equal(99.5f, payment.MaxCashValue);
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = culture;
+			}
+		}
+
+		// a table loaded afresh through its own Parse, as its Instance loads it
+		private static T Loaded<T>(string file) where T : new()
+		{
+			T table = new T();
+			typeof(T).GetMethod("Parse", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null).Invoke(table, new object[] { file });
+			return table;
 		}
 
 		[Fact]
