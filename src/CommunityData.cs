@@ -168,8 +168,8 @@ public class ApkSplitLoader
     public static void StartLoad(MonoBehaviour mb)
 	{
 		Debug.Log("StartLoad #1");
+        pState = eLoadingProgress.start;
         mb.StartCoroutine(LoadMainObb());
-        pState = eLoadingProgress.End;
 		Debug.Log("StartLoad #2");
     }
 
